@@ -1,0 +1,792 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Threading;
+using System.Windows.Forms;
+using System.Drawing;
+using CardPlatClient.Model;
+using CardPlatClient.Data;
+using CardPlatClient.Helper;
+using System.Collections.Generic;
+using CardPlatClient.MyControls;
+
+namespace CardPlatClient
+{
+    public partial class FrmMainNew : Form
+    {
+        public FrmMainNew()
+        {
+            InitializeComponent();
+        }
+
+        private void FrmMainNew_Load(object sender, EventArgs e)
+        {
+            foreach (TabPage page in tabControl1.TabPages)
+            {
+                page.BackColor = SystemColors.Control;
+            }
+
+            Cache.AppIcon = this.Icon;
+            // This is the same "name:device code" text that Show puts in the status bar.
+            Cache.PassageWayId = Cache.User.Name +":"+Cache.PcDeviceCode;
+
+            detailLsv = new ListViewLib(); detailLsv.ListView = lsvDetail;
+            mydockLsv = new ListViewLib(); mydockLsv.ListView = listViewMyDocking;
+            userdockLsv = new ListViewLib(); userdockLsv.ListView = listViewDockingUser;
+            phontLsv = new ListViewLib(); phontLsv.ListView = listViewPhone; phontLsv.IsVirtualMode = true;
+
+            panelUserDocking.Visible = false;
+            btnStopWork.Enabled = false;
+
+            // Without saved settings the checkboxes keep their designer defaults. Any failure
+            // while applying them is ignored.
+            if (Cache.SystemSet != null)
+            {
+                try
+                {
+                    chkDockingCode.Checked = Cache.SystemSet.CopyDockingCode;
+                    chkItemName.Checked = Cache.SystemSet.CopyItemName;
+                    chkItemRecPrice.Checked = Cache.SystemSet.CopyItemRecPrice;
+                    chkItemSendPrice.Checked = Cache.SystemSet.CopyItemSendPrice;
+                    chkBusiRecPrice.Checked = Cache.SystemSet.CopyBusiRecPrice;
+                    chkBusiSendPrice.Checked = Cache.SystemSet.CopyBusiSendPrice;
+                    chkBusiState.Checked = Cache.SystemSet.CopyBusiState;
+                    chkAutoLogin.Checked = Cache.SystemSet.AutoLogin;
+                }
+                catch
+                {
+                }
+            }
+
+            HeartDump();
+            ReadAreaCode();
+            // The combo must already hold items, or setting index 0 throws. Index 0 makes
+            // transaction records the default choice.
+            cmbRecordType.SelectedIndex = 0;
+        }
+
+        private void ReadAreaCode()
+        { 
+            try 
+            {
+                // The resource is one comma-separated string. Each piece becomes one combo entry
+                // and the first is selected. A failure here is swallowed by the catch.
+                string content = Properties.Resources.区号_国家;
+                string[] list = content.Split(',');
+                cmbAreaCode.Items.AddRange(list);
+                cmbAreaCode.SelectedIndex = 0;   
+            }
+            catch
+            {
+            }
+        }
+
+        public static void Show(Form frm)
+        {
+            // The news dialog is modal and opens before the login form is hidden, so login stays
+            // on screen until the dialog is dismissed. Failures there are ignored and do not stop
+            // the main window from opening.
+            ShowNewsForm();
+
+            // frm must be a FrmLogin, or the cast throws.
+            loginForm = (FrmLogin)frm;
+            loginForm.Hide();
+
+            // One main window is reused across logins and is created again only after it has been
+            // disposed.
+            if (mainForm == null || mainForm.IsDisposed)
+            {
+                mainForm = new FrmMainNew();
+            }
+
+            // Status texts are set on every call so they follow the current Cache.User, even when
+            // the window is reused.
+            mainForm.tslPassageWay.Text = "设备编号（定制加工需电话20300000000洽谈）: " + Cache.User.Name + ":" + Cache.PcDeviceCode;
+            mainForm.tslBalance.Text = "账户额度：" + Cache.User.Balance;
+            mainForm.Show();
+            mainForm.Activate();
+        }
+
+        private static void ShowNewsForm()
+        {
+            try
+            {
+                TaskLib tLib = new TaskLib();
+                ActionResult res = tLib.GetPublicNews();
+                if (res.IsOK)
+                {
+                    FrmNews frm = new FrmNews(res.ExtraInfo.ToString());
+                    frm.ShowDialog();
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        private void HeartDump()
+        {
+            Thread thrd = new Thread(Heart);
+            // As a background thread, Heart never keeps the process alive once the foreground
+            // threads end.
+            thrd.IsBackground = true;
+            thrd.Start();
+        }
+
+        private void notifyIcon1_DoubleClick(object sender, EventArgs e)
+        {
+            this.Show();
+            this.WindowState = FormWindowState.Normal;
+            this.Activate();
+        }
+
+        private void 最小化到托盘ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            this.WindowState = FormWindowState.Minimized;
+            this.Hide();
+        }
+
+        private void 还原ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (this.WindowState == FormWindowState.Minimized)
+            {
+                this.Show();
+                this.WindowState = FormWindowState.Normal;
+                this.Activate();
+                // Unlike the double-click handler, restoring here also hides the tray icon. It
+                // acts only when the window is minimized.
+                notifyIcon1.Visible = false;
+            }
+        }
+
+        private void 退出ToolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (MessageBox.Show("确认退出？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                {
+                    // FormClosing always cancels, so quitting uses Environment.Exit, which ends
+                    // the process without closing the form.
+                    Environment.Exit(0);
+                }
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        private void FrmMainNew_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            try
+            {
+                WindowState = FormWindowState.Minimized;
+                notifyIcon1.Visible = true;
+                this.Hide();
+                // Every close request is cancelled, whatever its CloseReason, and turned into
+                // hiding to the tray. The process ends only through the tray exit item.
+                e.Cancel = true;
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                // Tab 0 needs no refresh. The partner tab reloads its list every time it is
+                // selected.
+                if (tabControl1.SelectedIndex == 0)
+                {
+                }
+                else if (tabControl1.SelectedIndex == 1)
+                {
+                    //当处于对接池界面时，获取自己的对接池列表
+                    GetMyDockingList();
+                }
+                else if (tabControl1.SelectedTab.Text == "安全中心")
+                {
+                    // The security tab is matched by its caption, not its index, so renaming that
+                    // tab stops this refresh.
+                    lblUserName.Text = Cache.User.Name;
+                    // Any business type other than "仓库" is shown as 商户.
+                    lblUserType.Text = Cache.User.BusinessType == "仓库" ? "仓库" : "商户";
+                    lblBalance.Text = Cache.User.Balance;
+                }
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        private void GetMyDockingList()
+        {
+            // Old rows are removed and the partner panel is hidden before loading, so nothing from
+            // the previous load stays on screen if this one fails.
+            mydockLsv.DeleteAllRowItem();
+            panelUserDocking.Visible = false;
+
+            Thread thrd = new Thread(delegate()
+            {
+                this.Invoke(new Action(() =>
+                {
+                    try
+                    {
+                        TaskLib tLib = new TaskLib();
+                        ActionResult res = tLib.GetGuestList();
+
+                        if (res != null && res.IsOK && res.ExtraInfo != null)
+                        {
+                            // ExtraInfo must be a List<GuestModel>. Any other type throws, the
+                            // catch swallows it, and the list stays empty.
+                            List<GuestModel> rList = (List<GuestModel>)res.ExtraInfo;
+                            List<ListViewItem> lvi = new List<ListViewItem>();
+                            foreach (var item in rList)
+                            {
+                                List<String> ss = new List<string>();
+                                ss.Add(item.Name);
+                                ss.Add(item.ContactPhone);
+                                // Here the test is reversed: any type other than "商户" is shown as
+                                // 仓库.
+                                ss.Add(item.BusinessType == "商户" ? "商户" : "仓库");
+                                ss.Add(item.ComCode);
+                                lvi.Add(new ListViewItem(ss.ToArray()) { Tag = item });
+                            }
+                            mydockLsv.AddRange(lvi);
+                        }
+                    }
+                    catch
+                    {
+                    }
+                }));
+            });
+            thrd.IsBackground = true;
+            FrmLoading.Show(thrd);
+        }
+
+        private void btnSelRecord_Click(object sender, EventArgs e)
+        {
+            if (cmbRecordType.SelectedIndex == -1)
+            {
+                MessageBox.Show("请选择功能！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            this.lsvDetail.Items.Clear();
+            TaskLib tLib = new TaskLib();
+            // Index 0 loads transaction records page by page. Index 1 loads credit records as one
+            // unpaged list with layout 2.
+            if (cmbRecordType.SelectedIndex == 0)
+            {
+                InitialLsvDetail(0);
+
+                //加载交易记录
+                this.pageControlDetail.DelLoadDataByPage = new Action<int>(GetDetailRecord);
+                // The loader delegate is set just before this, so any load triggered by UpdatePage
+                // or Initial goes to GetDetailRecord and not to a loader left from an earlier
+                // choice.
+                this.pageControlDetail.UpdatePage(1);
+                this.pageControlDetail.Initial();
+            }
+            else if (cmbRecordType.SelectedIndex == 1)
+            {
+                InitialLsvDetail(2);
+                //获取充值记录
+                GetTakeRecord();
+            }
+        }
+
+        /// <summary>
+        /// Type 0 is transaction records, 1 points changes, 2 credit records, and any other value
+        /// the payment layout. Each layout has five columns, because every loader adds five strings
+        /// per row.
+        /// </summary>
+        private void InitialLsvDetail(int type)
+        {
+            // Clear removes columns as well as items, so the new headers replace the old layout
+            // instead of being appended to it.
+            this.lsvDetail.Clear();
+            List<ColumnHeader> chList = new List<ColumnHeader>();
+            if (type == 0)
+            {
+                ColumnHeader ch1 = new ColumnHeader(); ch1.Text = "订单编号"; ch1.Width = 80;
+                ColumnHeader ch2 = new ColumnHeader(); ch2.Text = "账户额度"; ch2.Width = 80;
+                ColumnHeader ch3 = new ColumnHeader(); ch3.Text = "明细"; ch3.Width = 240;
+                ColumnHeader ch4 = new ColumnHeader(); ch4.Text = "状态"; ch4.Width = 70;
+                ColumnHeader ch5 = new ColumnHeader(); ch5.Text = "日期时间"; ch5.Width = 130;
+
+                chList.Add(ch1);
+                chList.Add(ch2);
+                chList.Add(ch3);
+                chList.Add(ch4);
+                chList.Add(ch5);
+            }
+            else if (type == 1)
+            {
+                ColumnHeader ch1 = new ColumnHeader(); ch1.Text = "订单编号"; ch1.Width = 80;
+                ColumnHeader ch2 = new ColumnHeader(); ch2.Text = "明细"; ch2.Width = 200;
+                ColumnHeader ch3 = new ColumnHeader(); ch3.Text = "类别"; ch3.Width = 110;
+                ColumnHeader ch4 = new ColumnHeader(); ch4.Text = "积分变更"; ch4.Width = 240;
+                ColumnHeader ch5 = new ColumnHeader(); ch5.Text = "日期时间"; ch5.Width = 130;
+
+                chList.Add(ch1);
+                chList.Add(ch2);
+                chList.Add(ch3);
+                chList.Add(ch4);
+                chList.Add(ch5);
+            }
+            else if (type == 2)
+            {
+                ColumnHeader ch1 = new ColumnHeader(); ch1.Text = "订单编号"; ch1.Width = 80;
+                ColumnHeader ch2 = new ColumnHeader(); ch2.Text = "状态"; ch2.Width = 70;
+                ColumnHeader ch3 = new ColumnHeader(); ch3.Text = "账户额度"; ch3.Width = 80;
+                ColumnHeader ch4 = new ColumnHeader(); ch4.Text = "日期时间"; ch4.Width = 130;
+                ColumnHeader ch5 = new ColumnHeader(); ch5.Text = "账号"; ch5.Width = 200;
+
+                chList.Add(ch1);
+                chList.Add(ch2);
+                chList.Add(ch3);
+                chList.Add(ch4);
+                chList.Add(ch5);
+            }
+            else
+            {
+                ColumnHeader ch1 = new ColumnHeader(); ch1.Text = "订单编号"; ch1.Width = 80;
+                ColumnHeader ch2 = new ColumnHeader(); ch2.Text = "状态"; ch2.Width = 70;
+                ColumnHeader ch3 = new ColumnHeader(); ch3.Text = "支付方式"; ch3.Width = 130;
+                ColumnHeader ch4 = new ColumnHeader(); ch4.Text = "日期时间"; ch4.Width = 130;
+                ColumnHeader ch5 = new ColumnHeader(); ch5.Text = "订单交易金额"; ch5.Width = 140;
+
+                chList.Add(ch1);
+                chList.Add(ch2);
+                chList.Add(ch3);
+                chList.Add(ch4);
+                chList.Add(ch5);
+            }
+
+            this.lsvDetail.Columns.AddRange(chList.ToArray());
+        }
+
+        private void GetDetailRecord(int page)
+        {
+            this.lsvDetail.Items.Clear();
+
+            Thread thrd = new Thread(delegate()
+            {
+                // Invoke runs this whole body on the UI thread while the worker waits. The TaskLib
+                // call, the list filling and the status text all happen there, which is why
+                // controls are used directly. The thread is not started here; it is handed to
+                // FrmLoading.Show below.
+                this.Invoke(new Action(() =>
+                {
+                    try
+                    {
+                        this.tslLoadingMsg.Text = "正在加载交易记录...";
+                        // The date range comes from the paging control. HH is the 24-hour clock,
+                        // so three in the afternoon is sent as 15:00:00.
+                        CardPlatClient.Model.GridDataModel gData = new CardPlatClient.Model.GridDataModel()
+                        {
+                            FavourableFlag = (int)FavourableFlag.Fee,
+                            OrderNo = "",
+                            SphoneNum = "",
+                            spId = -1,
+                            regionid = -1,
+                            cardid = -1,
+                            payid = -1,
+                            StateFlag = (int)StateFlag.Succeed,
+                            BeginTime = this.pageControlDetail.BeginDateTime.ToString("yyyy-MM-dd HH:mm:ss"),
+                            EndTime = this.pageControlDetail.EndDateTime.ToString("yyyy-MM-dd HH:mm:ss")
+                        };
+                        TaskLib tLib = new TaskLib();
+                        ActionResult res = tLib.GetOverISMPData(gData, page);
+                        if (res != null && res.IsOK)
+                        {
+                            List<Hashtable> htList = ((DataObject)res.ExtraInfo).List;
+                            int totalCount = ((DataObject)res.ExtraInfo).TotalCount;
+                            int totalAcount = ((DataObject)res.ExtraInfo).TotalAcount;
+
+                            //绑定交易记录列表
+                            List<ListViewItem> lvi = new List<ListViewItem>();
+                            foreach (Hashtable item in htList)
+                            {
+                                List<String> ss = new List<string>();
+                                // IDs are zero-padded to eight digits behind the prefix, so ID 42
+                                // becomes "OD00000042". Longer IDs are kept whole, not cut.
+                                ss.Add("OD" + item["ID"].ToString().PadLeft(8, '0'));
+                                ss.Add(item["BaseBalance"].ToString());
+                                ss.Add(item["BusiType"].ToString());
+                                // The stored flag is compared as text with the integer value of
+                                // StateFlag.Succeed. Any other value gets the alternative label.
+                                ss.Add(item["StateFlag"].ToString() == ((int)StateFlag.Succeed).ToString() ? "成功" : "Order-passing Amount"); ss.Add(item["CreateTime"].ToString());
+                                lvi.Add(new ListViewItem(ss.ToArray()));
+
+                                // A Hashtable returns null for a missing key, so rows without
+                                // FavourableFlag are shown in black instead of failing.
+                                if (item["FavourableFlag"] == null)
+                                {
+                                    lvi[lvi.Count - 1].ForeColor = Color.Black;
+                                }
+                                else
+                                {
+                                    // Enum.Parse accepts a numeric string even when no member has
+                                    // that value, and such a value falls to default and shows
+                                    // black. A name that is not a member throws, and the catch
+                                    // below then drops the whole page, because rows reach the list
+                                    // only after the loop.
+                                    switch ((FavourableFlag)Enum.Parse(typeof(FavourableFlag), item["FavourableFlag"].ToString()))
+                                    {
+                                        case FavourableFlag.None:
+                                            lvi[lvi.Count - 1].ForeColor = Color.Black;
+                                            break;
+                                        case FavourableFlag.Commission:
+                                        case FavourableFlag.Award:
+                                            lvi[lvi.Count - 1].ForeColor = Color.ForestGreen;
+                                            break;
+                                        case FavourableFlag.Fee:
+                                        case FavourableFlag.Deduction:
+                                            lvi[lvi.Count - 1].ForeColor = Color.Red;
+                                            break;
+                                        default:
+                                            lvi[lvi.Count - 1].ForeColor = Color.Black;
+                                            break;
+                                    }
+                                }
+                            }
+
+                            //更新分页控件的相关数据
+                            detailLsv.AddRange(lvi);
+                            this.pageControlDetail.TotalCount = totalCount;
+                            // The page count rounds up. With a CountPerPage of 20, 40 rows give
+                            // 39/20+1 = 2 pages and 41 rows give 3. Zero rows give -1/20+1 = 1,
+                            // because C# integer division truncates toward zero, so an empty
+                            // result still shows one page.
+                            this.pageControlDetail.TotalPage = (totalCount - 1) / Constants.CountPerPage + 1;
+                            // Page data changes only after a successful load. On failure the
+                            // control keeps its previous page numbers and the list stays empty.
+                            this.pageControlDetail.CurrentPage = page;
+                        }
+                    }
+                    catch
+                    {
+                    }
+                    // This runs after the catch, so the loading message is cleared on success and
+                    // on failure alike.
+                    this.tslLoadingMsg.Text = "";
+                }));
+            });
+            thrd.IsBackground = true;
+            FrmLoading.Show(thrd);
+        }
+
+        private void GetSmsRecord(int page)
+        {
+            this.lsvDetail.Items.Clear();
+
+            Thread thrd = new Thread(delegate()
+            {
+                this.Invoke(new Action(() =>
+                {
+                    try
+                    {
+                        this.tslLoadingMsg.Text = "正在加载消息记录...";
+                        CardPlatClient.Model.GridDataModel gData = new CardPlatClient.Model.GridDataModel()
+                        {
+                            FavourableFlag = 0,
+                            OrderNo = "",
+                            SphoneNum = "",
+                            spId = -1,
+                            regionid = -1,
+                            cardid = -1,
+                            payid = -1,
+                            StateFlag = (int)StateFlag.Succeed,
+                            BeginTime = this.pageControlDetail.BeginDateTime.ToString("yyyy-MM-dd HH:mm:ss"),
+                            EndTime = this.pageControlDetail.EndDateTime.ToString("yyyy-MM-dd HH:mm:ss")
+                        };
+                        TaskLib tLib = new TaskLib();
+                        ActionResult res = tLib.LookLogsByInterface(null, page);
+                        if (res != null && res.IsOK)
+                        {
+
+                            List<LogsModel> htList = ((LogsModel)res.ExtraInfo).List;
+                            int totalCount = ((LogsModel)res.ExtraInfo).TotalCount;
+
+                            //绑定充值记录列表
+                            List<ListViewItem> lvi = new List<ListViewItem>();
+                            foreach (var item in htList)
+                            {
+                                List<String> ss = new List<string>();
+                                ss.Add("LG" + item.ID.ToString().PadLeft(8, '0'));
+                                ss.Add(item.BusiType);
+                                ss.Add(item.LogContent);
+                                // This keeps the first 19 characters, the length of "yyyy-MM-dd
+                                // HH:mm:ss". A shorter CreateTime throws, and the catch then drops
+                                // the whole page.
+                                ss.Add(item.CreateTime.Substring(0, 19));
+                                lvi.Add(new ListViewItem(ss.ToArray()));
+                            }
+
+                            //更新分页控件的相关数据
+                            detailLsv.AddRange(lvi);
+                            this.pageControlDetail.TotalCount = totalCount;
+                            this.pageControlDetail.TotalPage = (totalCount - 1) / Constants.CountPerPage + 1;
+                            this.pageControlDetail.CurrentPage = page;
+                        }
+                    }
+                    catch
+                    {
+                    }
+                    this.tslLoadingMsg.Text = "";
+                }));
+            });
+            thrd.IsBackground = true;
+            FrmLoading.Show(thrd);
+        }
+
+        private void GetTakeRecord()
+        {
+            this.lsvDetail.Items.Clear();
+
+            Thread thrd = new Thread(delegate()
+            {
+                this.Invoke(new Action(() =>
+                {
+                    try
+                    {
+                        this.tslLoadingMsg.Text = "正在加载账户抬升记录...";
+                        TaskLib tLib = new TaskLib();
+                        ActionResult res = tLib.QueryTakeCredit();
+                        if (res != null && res.IsOK)
+                        {
+                            //绑定充值记录列表
+                            List<ListViewItem> lvi = new List<ListViewItem>();
+                            DataTable dt = (DataTable)res.ExtraInfo;
+                            // Select with no filter expression returns every row, here sorted so
+                            // the highest ID comes first.
+                            foreach (DataRow row in dt.Select("", "ID desc"))
+                            {
+                                List<String> ss = new List<string>();
+                                // Convert.ToInt32 throws on a DBNull ID, and the catch then drops
+                                // the whole list.
+                                int id = Convert.ToInt32(row["ID"]);
+                                ss.Add("TK" + id.ToString().PadLeft(8, '0'));
+                                ss.Add(row["StateMsg"].ToString());
+                                ss.Add(row["AccountAmount"].ToString());
+                                ss.Add(row["AccountType"].ToString());
+                                ss.Add(row["CreateTime"].ToString());
+                                lvi.Add(new ListViewItem(ss.ToArray()));
+                            }
+
+                            detailLsv.AddRange(lvi);
+                        }
+                    }
+                    catch
+                    {
+                    }
+                    this.tslLoadingMsg.Text = "";
+                }));
+            });
+            thrd.IsBackground = true;
+            FrmLoading.Show(thrd);
+        }
+
+        private void GetPayRecord()
+        {
+            this.lsvDetail.Items.Clear();
+
+            Thread thrd = new Thread(delegate()
+            {
+                this.Invoke(new Action(() =>
+                {
+                    try
+                    {
+                        this.tslLoadingMsg.Text = "正在加载充值记录...";
+                        TaskLib tLib = new TaskLib();
+                        ActionResult res = tLib.QueryPayInfo();
+                        if (res != null && res.IsOK)
+                        {
+                            //绑定充值记录列表
+                            List<ListViewItem> lvi = new List<ListViewItem>();
+                            List<PayOrderModel> orders = (List<PayOrderModel>)res.ExtraInfo;
+                            foreach (var item in orders)
+                            {
+                                List<String> ss = new List<string>();
+                                int id = item.Id;
+                                ss.Add("PY" + id.ToString().PadLeft(8, '0'));
+                                ss.Add(item.StateMsg);
+                                ss.Add(item.PayMethod);
+                                ss.Add(item.CreateTime.ToString());
+                                // The amount always has two decimals in the current culture, so
+                                // 12.5 shows as "12.50".
+                                ss.Add(item.PayAmount.ToString("0.00"));
+                                lvi.Add(new ListViewItem(ss.ToArray()));
+                            }
+
+                            detailLsv.AddRange(lvi);
+                        }
+                    }
+                    catch
+                    {
+                    }
+                    this.tslLoadingMsg.Text = "";
+                }));
+            });
+            thrd.IsBackground = true;
+            FrmLoading.Show(thrd);
+        }
+
+        private void cmbRecordType_SelectedIndexChanged(object sender, EventArgs e)
+        {
+
+        }
+
+        private void btnModifyPwd_Click(object sender, EventArgs e)
+        {
+            if (String.IsNullOrEmpty(txtOldPwd.Text.Trim()))
+            {
+                MessageBox.Show("请输入原密码！", "警告", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            else if (String.IsNullOrEmpty(txtNewPwd.Text.Trim()))
+            {
+                MessageBox.Show("请输入新密码！", "警告", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            else if (txtOldPwd.Text.Trim().Length < 5)
+            {
+                MessageBox.Show("原密码不能少于5位数！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            else if (txtConfirmPwd.Text.Trim() != txtNewPwd.Text.Trim())
+            {
+                MessageBox.Show("新密码与确认密码不一致！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+
+            // The trimmed values are sent and stored, so leading or trailing spaces never become
+            // part of a password.
+            string oldPwd = txtOldPwd.Text.Trim();
+            string newPwd = txtNewPwd.Text.Trim();
+
+            btnModifyPwd.Enabled = false;
+            try
+            {
+                try
+                {
+                    //修改密码
+                    TaskLib tLib = new TaskLib();
+                    ActionResult res = tLib.ModifyPwd(oldPwd, newPwd);
+                    if (res.IsOK)
+                    {
+                        //保存新密码到本地
+                        Cache.SystemSet.Pwd = newPwd;
+                        // Cache.SystemSet.Pwd is updated and saved before switching to the login
+                        // form, so the stored password matches the one just set.
+                        Program.SaveConfig();
+                        //显示登录界面
+                        this.Hide();
+                        loginForm.ShowEx();
+                    }
+                    // This is shown whether or not the change succeeded; res.Message carries the
+                    // result.
+                    MessageBox.Show(res.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+
+                    // All three fields are cleared in both cases.
+                    TextBoxHelper.Clear(txtOldPwd);
+                    TextBoxHelper.Clear(txtNewPwd);
+                    TextBoxHelper.Clear(txtConfirmPwd);
+                }
+                catch
+                {
+
+                }
+            }
+            finally
+            {
+                // This sits in finally so the button is enabled again even if something above
+                // throws.
+                ButtonHelper.SetEnabled(btnModifyPwd, true);
+            }
+        }
+
+        private void btnModifyMibao_Click(object sender, EventArgs e)
+        {
+            // SelectedIndex <= 0 rejects both no selection (-1) and the placeholder at index 0,
+            // whose Value is null; letting it through would make Value.ToString() below throw.
+            if (cmbOldMibaoQ.SelectedIndex <= 0)
+            {
+                MessageBox.Show("请选择原密码安全问题！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            else if (String.IsNullOrEmpty(txtOldMibaoA.Text.Trim()))
+            {
+                MessageBox.Show("原安全问题答案！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            else if (cmbNewMibaoQ.SelectedIndex <= 0)
+            {
+                MessageBox.Show("选择新安全问题！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            else if (String.IsNullOrEmpty(txtNewMibaoA.Text.Trim()))
+            {
+                MessageBox.Show("给出新答案！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+
+            // Question ids and answers are read here on the UI thread, because ModifyMibao runs on
+            // a background thread where controls must not be read directly.
+            ComboBoxItemModel oldMibaoQ = (ComboBoxItemModel)cmbOldMibaoQ.SelectedItem;
+            ComboBoxItemModel newMibaoQ = (ComboBoxItemModel)cmbNewMibaoQ.SelectedItem;
+
+            string id = oldMibaoQ.Value.ToString();
+            string answer = txtOldMibaoA.Text.Trim();
+            string newid = newMibaoQ.Value.ToString();
+            string newanswer = txtNewMibaoA.Text.Trim();
+
+            // Nothing in this method enables btnModifyMibao again.
+            btnModifyMibao.Enabled = false;
+
+            Thread thrd = new Thread(delegate()
+            {
+                ModifyMibao(id, answer, newid, newanswer);
+            });
+            thrd.IsBackground = true;
+            thrd.Start();
+        }
+
+        private void tabControlSafeCenter_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (tabControlSafeCenter.SelectedIndex == 1)
+            {
+                // Questions are fetched only while the combo is empty, so they load once per form.
+                // An empty or null result leaves it empty, and the next visit to this tab tries
+                // again. The call is made on the UI thread.
+                if (cmbOldMibaoQ.Items.Count == 0)
+                {
+                    TaskLib tLib = new TaskLib();
+                    List<ComboBoxItemModel> qList = tLib.ReadSafeQuestionCollect();
+                    if (qList != null && qList.Count > 0)
+                    {
+                        cmbOldMibaoQ.Items.Clear();
+                        cmbNewMibaoQ.Items.Clear();
+
+                        // This placeholder has a null value and sits at index 0, and both question
+                        // checks in btnModifyMibao_Click rely on that.
+                        qList.Insert(0, new ComboBoxItemModel("请选择答案", null));
+                        cmbOldMibaoQ.Items.AddRange(qList.ToArray());
+                        cmbNewMibaoQ.Items.AddRange(qList.ToArray());
+
+                        cmbOldMibaoQ.SelectedIndex = 0;
+                        cmbNewMibaoQ.SelectedIndex = 0;
+                    }
+                }
+            }
+        }
+
+        private void btnApplyMoney_Click(object sender, EventArgs e)
+        {
+            FrmApplyCash frm = new FrmApplyCash();
+            frm.ShowDialog();
+        }
+    }
+}

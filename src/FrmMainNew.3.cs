@@ -1,0 +1,789 @@
+using CardPlatClient.Data;
+using CardPlatClient.Helper;
+using CardPlatClient.Model;
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Security.AccessControl;
+using System.Text;
+using System.Threading;
+using System.Web.Script.Serialization;
+using System.Windows.Forms;
+using System.IO;
+using System.Text.RegularExpressions;
+using Microsoft.Win32;
+using System.Security.Principal;
+
+namespace CardPlatClient
+{
+	public partial class FrmMainNew : Form
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+        private DeviceType isExsitProcess(out int mHandle, out string filePath)
+		{
+			DeviceType deviceType = DeviceType.None;
+			mHandle = 0;
+			filePath = "";
+			Process[] processesByName;
+			Process process;
+			DeviceType result;
+			try
+			{
+				// Process names are checked in this fixed order, and the first match wins even if
+				// several device programs are running. mHandle is 0 when the process has no main
+				// window.
+				processesByName = Process.GetProcessesByName("DingMoKa_Server");
+				bool flag = processesByName != null && processesByName.Length != 0;
+				if (flag)
+				{
+					process = processesByName[0];
+					deviceType = DeviceType.DingMoka;
+					mHandle = (int)process.MainWindowHandle;
+					// MainModule can throw for a process this one cannot inspect. The catch then
+					// still returns the type already set, with filePath left empty.
+					filePath = process.MainModule.FileName;
+					result = deviceType;
+				}
+				else
+				{
+					processesByName = Process.GetProcessesByName("Coolkafx");
+					bool flag2 = processesByName != null && processesByName.Length != 0;
+					if (flag2)
+					{
+						process = processesByName[0];
+						deviceType = DeviceType.Coolka;
+						mHandle = (int)process.MainWindowHandle;
+						filePath = process.MainModule.FileName;
+						result = deviceType;
+					}
+					else
+					{
+						processesByName = Process.GetProcessesByName("xishuashua-server");
+						bool flag3 = processesByName != null && processesByName.Length != 0;
+						if (flag3)
+						{
+							process = processesByName[0];
+							deviceType = DeviceType.Xishuashua;
+							mHandle = (int)process.MainWindowHandle;
+							filePath = process.MainModule.FileName;
+							result = deviceType;
+						}
+						else
+						{
+							processesByName = Process.GetProcessesByName("CK ShortMessage Server");
+							bool flag4 = processesByName != null && processesByName.Length != 0;
+							if (flag4)
+							{
+								process = processesByName[0];
+								deviceType = DeviceType.NewCoolka;
+								mHandle = (int)process.MainWindowHandle;
+								filePath = process.MainModule.FileName;
+								result = deviceType;
+							}
+							else
+							{
+								result = deviceType;
+							}
+						}
+					}
+				}
+			}
+			catch
+			{
+				result = deviceType;
+			}
+			return result;
+		}
+
+		/// <summary>   
+		/// 设置文件夹ACL  
+		/// </summary>   
+		/// <param name="FolderPath">文件夹路径</param>   
+		/// <param name="UserName">用户名</param>   
+		/// <param name="Rights">权限</param>   
+		/// <param name="AllowOrDeny">允许否认</param>   
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private bool SetFolderACL(string FolderPath, string UserName, FileSystemRights Rights, AccessControlType AllowOrDeny)
+		{
+			bool result = false;
+			try
+			{
+				// The rule is inherited by both subfolders and files.
+				InheritanceFlags inherits = InheritanceFlags.ContainerInherit | InheritanceFlags.ObjectInherit;
+				result = this.SetFolderACL(FolderPath, UserName, Rights, AllowOrDeny, inherits, PropagationFlags.None, AccessControlModification.Add);
+			}
+			catch (Exception)
+			{
+			}
+			return result;
+		}
+
+		/// <summary>   
+		/// 设置文件夹ACL  
+		/// </summary>   
+		/// <param name="FolderPath">文件夹路径</param>   
+		/// <param name="UserName">用户名</param>   
+		/// <param name="Rights">权限</param>   
+		/// <param name="AllowOrDeny">允许否认</param>   
+		/// <param name="Inherits">集成方式</param>   
+		/// <param name="PropagateToChildren">是否向子对象传播</param>   
+		/// <param name="AddResetOrRemove">操作方式[添加,替换,删除]</param>   
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private bool SetFolderACL(string FolderPath, string UserName, FileSystemRights Rights, AccessControlType AllowOrDeny, InheritanceFlags Inherits, PropagationFlags PropagateToChildren, AccessControlModification AddResetOrRemove)
+		{
+			bool result = false;
+			try
+			{
+				DirectoryInfo directoryInfo = new DirectoryInfo(FolderPath);
+				DirectorySecurity accessControl = directoryInfo.GetAccessControl(AccessControlSections.All);
+				FileSystemAccessRule rule = new FileSystemAccessRule(UserName, Rights, Inherits, PropagateToChildren, AllowOrDeny);
+				// Add merges the rule into the existing ACL. result reports whether the change was
+				// accepted, and any exception gives false.
+				accessControl.ModifyAccessRule(AddResetOrRemove, rule, out result);
+				directoryInfo.SetAccessControl(accessControl);
+			}
+			catch (Exception)
+			{
+			}
+			return result;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void PhoneFileMethod()
+		{
+			try
+			{
+                TaskLib taskLib = new TaskLib();
+                updateTime = DateTime.Now;
+
+                while (true)
+				{
+					try
+					{
+						bool isStop = IsStop;
+						if (isStop)
+						{
+							return;
+						}
+
+						string phones = readLocalFile(Environment.CurrentDirectory + "\\etc/" + "p.con");
+						bool flag = !string.IsNullOrEmpty(phones);
+						if (flag)
+						{
+							// Multiline lets $ match at each line end. Only a run of 8 to 12
+							// digits that ends a line is taken.
+							Regex regex = new Regex(@"(\d{8,12}$)", RegexOptions.Multiline);
+							MatchCollection matches = regex.Matches(phones);
+							bool flag2 = matches != null && matches.Count != 0;
+							if (flag2)
+							{
+								WriteLog("正在解析手机号,共解析到号码:" + matches.Count + "个。");
+
+								List<string> list = new List<string>();
+								List<ListViewItem> list2 = new List<ListViewItem>();
+								for (int i = 0; i < matches.Count; i++)
+								{
+									string value = matches[i].Groups[1].Value.ToString();
+									// itemList is filled inside this loop, so a number repeated in
+									// the same file, or one seen on an earlier pass, is added only
+									// once.
+									bool flag3 = !this.itemList.ContainsKey(value);
+									if (flag3)
+									{
+										ListViewItem listViewItem = new ListViewItem(new string[]
+										{
+											(this.phontLsv.ItemCount + list2.Count + 1).ToString(),
+											"",
+											value,
+											"0",
+											"",
+											DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"),
+											""
+										});
+										// Row is the zero-based index the item will have once the
+										// batch is appended.
+										int itemCount = this.phontLsv.ItemCount + list2.Count;
+										list2.Add(listViewItem);
+										list.Add(value);
+										this.itemList.Add(value, new ComModel
+										{
+											LsvItem = listViewItem,
+											Num = 0,
+											Row = itemCount
+										});
+									}
+								}
+								this.phontLsv.AddRowCollection(list2);
+								list2.Clear();
+								bool flag4 = list.Count > 0;
+								if (flag4)
+								{
+									int num;
+									// Batches are ceil(count / 200) but never more than pool.max.
+									// For 401 numbers that gives 3 batches; each non-final batch
+									// takes 401 / 3 = 133 and the final one takes the remaining
+									// 135.
+									if (list.Count % 200 != 0)
+									{
+										num = list.Count / 200 + 1;
+									}
+									else
+									{
+										num = list.Count / 200;
+									}
+									int num2 = num;
+									int num3;
+									if (num2 <= this.pool.max)
+									{
+										num3 = num2;
+									}
+									else
+									{
+										num3 = this.pool.max;
+									}
+									int num4 = num3;
+									int num5 = list.Count / num4;
+									for (int j = 0; j <= num4 - 1; j++)
+									{
+										bool flag5 = list.Count == 0;
+										if (flag5)
+										{
+											break;
+										}
+										List<string> list3 = new List<string>();
+										bool flag6 = j != num4 - 1;
+										if (flag6)
+										{
+											for (int k = 0; k < num5; k++)
+											{
+												bool flag7 = list.Count == 0;
+												if (flag7)
+												{
+													break;
+												}
+												list3.Add(list[0]);
+												list.RemoveAt(0);
+											}
+										}
+										else
+										{
+											// The last batch takes everything left, so integer
+											// division never drops numbers.
+											list3 = list;
+										}
+										bool flag8 = list3.Count == 0;
+										if (flag8)
+										{
+											break;
+										}
+										this.pool.AddTaskItem(new WaitCallback(this.uploadPhones), list3.ToArray());
+									}
+								}
+							}
+						}
+						
+						DateTime now = DateTime.Now;
+						TimeSpan timeSpan = now - updateTime;
+						if (timeSpan.TotalSeconds > 60)
+						{
+							// The timer resets before the call, so a failed refresh waits another
+							// full minute.
+							updateTime = now;
+							ActionResult actionResult = taskLib.FreshPhoneTime(Cache.PassageWayId);
+							if (actionResult.IsOK)
+							{
+								WriteLog("更新上次拉码时间时间成功。");
+							}
+						}
+					}
+					catch
+					{
+					}
+					finally
+					{
+						// Runs after every pass, including failed ones, so the file is polled at
+						// most once per Delay(5).
+						this.Delay(5);
+					}
+				}
+			}
+			catch (Exception)
+			{
+			}
+			finally
+			{
+				this.WriteLog("---拉取手机号线程关闭---");
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static Encoding GetType(FileStream fs)
+		{
+			Encoding result = Encoding.Default;
+			BinaryReader binaryReader = new BinaryReader(fs, Encoding.Default);
+			// Files longer than int.MaxValue bytes fail the parse and leave count at 0, so nothing
+			// is read.
+			int.TryParse(fs.Length.ToString(), out int count);
+			byte[] bytes = binaryReader.ReadBytes(count);
+			bool flag;
+			// An empty file counts as UTF-8 because IsUTF8Bytes returns true for no bytes. A
+			// non-UTF-8 file shorter than three bytes makes the indexing below throw.
+			if (!FrmMainNew.IsUTF8Bytes(bytes))
+			{
+				flag = (bytes[0] == 239 && bytes[1] == 187 && bytes[2] == 191);
+			}
+			else
+			{
+				flag = true;
+			}
+			bool flag2 = flag;
+			if (flag2)
+			{
+				result = Encoding.UTF8;
+			}
+			else
+			{
+				flag = (bytes[0] == 254 && bytes[1] == 255 && bytes[2] == 0);
+				bool flag3 = flag;
+				if (flag3)
+				{
+					result = Encoding.BigEndianUnicode;
+				}
+				else
+				{
+					flag = (bytes[0] == byte.MaxValue && bytes[1] == 254 && bytes[2] == 65);
+					bool flag4 = flag;
+					if (flag4)
+					{
+						result = Encoding.Unicode;
+					}
+				}
+			}
+			binaryReader.Close();
+			return result;
+		}
+
+		/// <summary>  
+		/// 返回是否是非ANSI编码  
+		/// </summary>  
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static bool IsUTF8Bytes(byte[] data)
+		{
+			int num = 1;
+			for (int i = 0; i < data.Length; i++)
+			{
+				byte b = data[i];
+				bool flag = num == 1;
+				if (flag)
+				{
+					bool flag2 = b >= 128;
+					if (flag2)
+					{
+						// Counts the leading 1 bits of a lead byte. For 0xE4 (11100100), num goes
+						// to 3, so two continuation bytes must follow. Each continuation byte then
+						// lowers num back towards 1.
+						while ((((b = (byte)(b << 1)) & 128) == 128))
+						{
+							num++;
+						}
+						// A byte of the form 10xxxxxx where a lead byte is expected leaves num at
+						// 1 and is rejected. Pure ASCII never enters here and passes.
+						bool flag3 = num != 1 && num <= 6;
+						if (!flag3)
+						{
+							return false;
+						}
+					}
+				}
+				else
+				{
+					bool flag4 = (b & 192) != 128;
+					if (flag4)
+					{
+						return false;
+					}
+					num--;
+				}
+			}
+			// Input that ends partway through a multi-byte sequence throws instead of returning
+			// false, and the throw reaches GetType's caller.
+			bool flag5 = num > 1;
+			if (flag5)
+			{
+				throw new Exception("非预期的byte格式");
+			}
+			return true;
+		}
+
+		/// <summary>  
+		/// 将字符串写入文本文件  
+		/// </summary>  
+		/// <param name="filepath">路径</param>  
+		/// <param name="context">内容</param>  
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void writeLocalFile(string filepath, string context)
+		{
+			while (true)
+			{
+				try
+				{
+					// Retries until the file opens, so the caller blocks for as long as the device
+					// holds the file.
+					using (FileStream fileStream = new FileStream(filepath, FileMode.OpenOrCreate, FileAccess.ReadWrite))
+					{
+						fileStream.Seek(0L, SeekOrigin.Begin);
+						// Truncating after the seek keeps a shorter write from leaving the tail of
+						// older content.
+						fileStream.SetLength(0L);
+						StreamWriter streamWriter = new StreamWriter(fileStream);
+						streamWriter.Write(context);
+						streamWriter.Flush();
+					}
+					return;
+				}
+				catch
+				{
+				}
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void uploadPhone(object obj)
+		{
+			try
+			{
+				string text = obj.ToString();
+				TaskLib taskLib = new TaskLib();
+				string s = "";
+				string phoneInfo = this.getPhoneInfo(taskLib, "phone/addNew", text, out s);
+				bool flag = !string.IsNullOrEmpty(s);
+				if (flag)
+				{
+					bool flag2 = this.itemList.ContainsKey(text);
+					if (flag2)
+					{
+						this.phontLsv.UpdateListViewItem(6, s, this.itemList[text].LsvItem);
+					}
+				}
+                string script = "1.addNew";
+                ActionResult actionResult = taskLib.AddPhone(script, Cache.PassageWayId, this.areaCode, phoneInfo);
+                this.WriteLog("上传手机号成功:" + text + ",返回消息:" + actionResult.Message);
+			}
+			catch (Exception)
+			{
+				
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void uploadPhones(object obj)
+		{
+			try
+			{
+				string[] array = obj as string[];
+				TaskLib taskLib = new TaskLib();
+				StringBuilder stringBuilder = new StringBuilder();
+				int num = 0;
+				for (int i = 0; i < array.Length; i++)
+				{
+					string empty = string.Empty;
+					string phoneInfo = this.getPhoneInfo(taskLib, "phone/addNew", array[i], out empty);
+					bool flag = !string.IsNullOrEmpty(empty);
+					if (flag)
+					{
+						bool flag2 = this.itemList.ContainsKey(array[i]);
+						if (flag2)
+						{
+							this.phontLsv.UpdateListViewItem(6, empty, this.itemList[array[i]].LsvItem);
+						}
+					}
+					// Numbers are joined with '-'. A request is sent every 200 numbers and once
+					// more at the last element; an empty array sends nothing.
+					stringBuilder.Append(phoneInfo + "-");
+					num++;
+					bool flag3 = i == array.Length - 1;
+					if (flag3)
+					{
+                        string script = "1.addNew";
+                        // Trim removes the trailing separator, and also any '-' at the ends of the
+                        // first or last phoneInfo.
+                        ActionResult actionResult = taskLib.AddPhone(script, Cache.PassageWayId, this.areaCode, stringBuilder.ToString().Trim('-'));
+						this.WriteLog("上传手机号成功:" + actionResult.Message);
+						stringBuilder.Remove(0, stringBuilder.Length);
+					}
+					else
+					{
+						bool flag4 = num % 200 == 0;
+						if (flag4)
+						{
+                            string script = "1.addNew";
+                            ActionResult actionResult = taskLib.AddPhone(script, Cache.PassageWayId, this.areaCode, stringBuilder.ToString().Trim('-'));
+							this.WriteLog("上传手机号成功:" + actionResult.Message);
+							stringBuilder.Remove(0, stringBuilder.Length);
+							num = 0;
+						}
+					}
+				}
+			}
+			catch (Exception)
+			{
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void receiveSmsFileMethod()
+		{
+			try
+			{
+				while (true)
+				{
+					try
+					{
+						bool isStop = this.IsStop;
+						if (isStop)
+						{
+							break;
+						}
+						// This path uses the working directory, while sendSmsFileMethod writes
+						// under Application.StartupPath. They name the same file only when the two
+						// folders match.
+						string text = readLocalFile(Environment.CurrentDirectory + "\\etc/" + "s.con");
+						bool flag = string.IsNullOrEmpty(text);
+						if (flag)
+						{
+							this.WriteLog("短信文件无短信。");
+						}
+						else
+						{
+							string[] array = text.Split(new string[]
+							{
+								"\r\n"
+							}, StringSplitOptions.RemoveEmptyEntries);
+							bool flag2 = array == null || array.Length == 0;
+							if (flag2)
+							{
+								this.WriteLog("解析短信文件失败。");
+							}
+							else
+							{
+								this.WriteLog("正在解析短信,共解析到短信:" + array.Length + "条。");
+								for (int i = 0; i < array.Length; i++)
+								{
+									try
+									{
+										// Content starts five characters after the index of "^S^",
+										// so the two characters after the marker are skipped. A
+										// line without the marker makes the next Substring throw
+										// and is skipped.
+										string text2 = array[i].Substring(array[i].IndexOf("^S^") + 5);
+										string text3 = array[i].Substring(0, array[i].IndexOf("^S^"));
+										bool flag3 = !string.IsNullOrEmpty(text3) && !string.IsNullOrEmpty(text2);
+										if (flag3)
+										{
+											string[] array2 = text3.Split(new char[]
+											{
+												','
+											});
+											// Only messages for numbers already listed are
+											// forwarded. The upload text is
+											// "field1||content||time||phone".
+											bool flag4 = array2.Length >= 2 && this.itemList.ContainsKey(array2[0]);
+											if (flag4)
+											{
+												string item = string.Concat(new string[]
+												{
+													array2[1],
+													"||",
+													text2,
+													"||",
+													DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"),
+													"||",
+													array2[0]
+												});
+												this.pool.AddTaskItem(new WaitCallback(this.upload_ApiRecMsg), new string[]
+												{
+													array2[0],
+													item
+												});
+											}
+										}
+									}
+									catch
+									{
+									}
+								}
+							}
+						}
+					}
+					catch
+					{
+					}
+					finally
+					{
+						this.Delay(5);
+					}
+				}
+			}
+			catch (Exception)
+			{
+			}
+			finally
+			{
+				this.WriteLog("---收取短信线程关闭---");
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void upload_ApiRecMsg(object obj)
+		{
+			try
+			{
+				string[] array = (string[])obj;
+				TaskLib taskLib = new TaskLib();
+				ActionResult actionResult = taskLib.UploadSmsContent(array[1]);
+				this.WriteLog("成功上传接收短信:" + array[1] + ",返回消息:" + actionResult.Message);
+				bool flag = this.itemList.ContainsKey(array[0]);
+				if (flag)
+				{
+					this.itemList[array[0]].Num++;
+					this.phontLsv.UpdateListViewItem(3, this.itemList[array[0]].Num.ToString(), this.itemList[array[0]].LsvItem);
+				}
+			}
+			catch (Exception)
+			{
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void sendSmsFileMethod()
+		{
+			try
+			{
+				TaskLib taskLib = new TaskLib();
+				while (true)
+				{
+					try
+					{
+						bool isStop = this.IsStop;
+						if (isStop)
+						{
+							break;
+						}
+						
+						ActionResult actionResult = taskLib.ScanTask(Cache.PassageWayId);
+						bool isOK = actionResult.IsOK;
+						if (isOK)
+						{
+							List<SendTaskModel> list = (List<SendTaskModel>)actionResult.ExtraInfo;
+							bool flag = list == null || list.Count == 0;
+							if (flag)
+							{
+								// continue still runs the finally block, so empty polls also wait
+								// Delay(1).
+								continue;
+							}
+							// Tasks already marked "成功" are never rewritten to the device file.
+							List<SendTaskModel> list2 = (from l in list
+							where !(l.ResultState == "成功")
+							select l).ToList<SendTaskModel>();
+							bool flag2 = list2 == null || list2.Count == 0;
+							if (flag2)
+							{
+								continue;
+							}
+							StringBuilder stringBuilder = new StringBuilder();
+							int num = 0;
+							int i = 0;
+							while (i < list2.Count)
+							{
+								// Only tasks with a ProjectType other than "0" and a SendPort are
+								// written, as "Id,Phone,SendPort|||SendContext" lines.
+								bool flag3 = list2[i].ProjectType != "0" && !string.IsNullOrEmpty(list2[i].SendPort);
+								if (flag3)
+								{
+									stringBuilder.Append(string.Concat(new string[]
+									{
+										list2[i].Id,
+										",",
+										list2[i].Phone,
+										",",
+										list2[i].SendPort,
+										"|||",
+										list2[i].SendContext,
+										"\r\n"
+									}));
+									num++;
+								}
+								i++;
+							}
+							this.WriteLog("共有短信:" + num + "发送。");
+							// Strips the final CRLF. '\n' goes first because it is the last
+							// character.
+							string text = stringBuilder.ToString().Trim(new char[]
+							{
+								'\n'
+							}).Trim(new char[]
+							{
+								'\r'
+							});
+							bool flag4 = string.IsNullOrEmpty(text);
+							if (flag4)
+							{
+								continue;
+							}
+							this.writeLocalFile(Application.StartupPath + "\\etc/s.con", text);
+							this.WriteLog("发送短信到文件!");
+							this.Delay(1);
+							// Each written task is reported as sent once the file is written; no
+							// reply from the device is read here. The filter must match the one
+							// used when writing.
+							for (int j = 0; j < list2.Count; j++)
+							{
+								bool flag5 = list2[j].ProjectType != "0" && !string.IsNullOrEmpty(list2[j].SendPort);
+								if (flag5)
+								{
+									this.pool.AddTaskItem(new WaitCallback(this.upload_ApiSubmitSendState), new string[]
+									{
+										list2[j].Id,
+										list2[j].SendPort
+									});
+								}
+							}
+							stringBuilder.Remove(0, stringBuilder.Length);
+						}
+					}
+					catch
+					{
+					}
+					finally
+					{
+						this.Delay(1);
+					}
+				}
+			}
+			catch (Exception)
+			{
+			}
+			finally
+			{
+				this.WriteLog("---发送短信线程关闭---");
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void upload_ApiSubmitSendState(object obj)
+		{
+			try
+			{
+				string[] array = obj as string[];
+				TaskLib taskLib = new TaskLib();
+                taskLib.UpdateSendSmsState(array[0], array[1], "成功");                
+			}
+			catch
+			{
+			}
+		}
+	}
+}

@@ -1,0 +1,51 @@
+using System.Windows.Forms;
+
+namespace CardPlatClient.Helper
+{
+    /// <summary>
+    /// 按钮控件
+    /// </summary>
+    class ButtonHelper
+    {
+        /// <summary>
+        /// 设置是否可以用
+        /// </summary>
+        /// <param name="btn"></param>
+        /// <param name="enabled"></param>
+        public static void SetEnabled(Button btn, bool enabled)
+        {
+            // Failures, such as a null or disposed button or one with no handle yet, are
+            // swallowed, and the button stays unchanged.
+            try
+            {
+                // Invoke waits until the UI thread applies the change, so background threads may
+                // call this.
+                btn.Invoke((MethodInvoker)(() =>
+                {
+                    btn.Enabled = enabled;
+                }));
+            }
+            catch
+            {
+            }
+        }
+        /// <summary>
+        /// 设置是否可以显示
+        /// </summary>
+        /// <param name="btn"></param>
+        /// <param name="visible"></param>
+        public static void SetVisible(Button btn, bool visible)
+        {
+            try
+            {
+                btn.Invoke((MethodInvoker)(() =>
+                {
+                    btn.Visible = visible;
+                }));
+            }
+            catch
+            {
+            }
+        }
+    }
+}
