@@ -247,7 +247,7 @@ namespace CardPlatClient
                             TaskLib Helper = new TaskLib();
                             // The filtered rows come from GetAllCheckedProjectList, not from the
                             // check boxes as they stand now, and every row is shown checked.
-                            ActionResult result = Helper.GetAllCheckedProjectList("recprice");
+                            ActionResult result = Helper.GetAllCheckedProjectList("0");
                             if (result.IsOK)
                             {
                                 List<SmsItemModel> recItemResult = (List<SmsItemModel>)result.ExtraInfo;
@@ -311,7 +311,7 @@ namespace CardPlatClient
                     try
                     {
                         TaskLib Helper = new TaskLib();
-                        ActionResult result = Helper.SearchItem(keyword, "recprice");
+                        ActionResult result = Helper.SearchItem(keyword, "0");
                         if (!result.IsOK)
                         {
                             FrmLoading.Kill(this);
@@ -407,7 +407,7 @@ namespace CardPlatClient
                         {
                             //刷新列表
                             TaskLib Helper = new TaskLib();
-                            ActionResult result = Helper.GetAllCheckedProjectList("sendprice");
+                            ActionResult result = Helper.GetAllCheckedProjectList("1");
                             if (result.IsOK)
                             {
                                 List<SmsItemModel> smsItemResult = (List<SmsItemModel>)result.ExtraInfo;
@@ -467,7 +467,7 @@ namespace CardPlatClient
                     try
                     {
                         TaskLib Helper = new TaskLib();
-                        ActionResult result = Helper.SearchItem(keyword, "sendprice");
+                        ActionResult result = Helper.SearchItem(keyword, "1");
                         if (!result.IsOK)
                         {
                             FrmLoading.Kill(this);
@@ -561,7 +561,7 @@ namespace CardPlatClient
                         {
                             //刷新列表
                             TaskLib Helper = new TaskLib();
-                            ActionResult result = Helper.GetAllCheckedProjectList("recsendprice");
+                            ActionResult result = Helper.GetAllCheckedProjectList("2");
                             if (result.IsOK)
                             {
                                 List<SmsItemModel> smsItemResult = (List<SmsItemModel>)result.ExtraInfo;
@@ -622,7 +622,7 @@ namespace CardPlatClient
                     try
                     {
                         TaskLib Helper = new TaskLib();
-                        ActionResult result = Helper.SearchItem(keyword, "recsendprice");
+                        ActionResult result = Helper.SearchItem(keyword, "2");
                         if (!result.IsOK)
                         {
                             FrmLoading.Kill(this);
@@ -679,7 +679,7 @@ namespace CardPlatClient
             Thread t = new Thread(new ThreadStart(delegate()
             {
                 TaskLib Helper = new TaskLib();
-                ActionResult result = Helper.UpdateAutoCheckItemState(ischecked ? "sendprice" : "recprice");
+                ActionResult result = Helper.UpdateAutoCheckItemState(ischecked ? "1" : "0");
                 if (!result.IsOK)
                 {
                     CheckBoxHelper.SetChecked(this.chkAutoCheckNewItem, !ischecked);

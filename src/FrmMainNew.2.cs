@@ -126,8 +126,8 @@ namespace CardPlatClient
 
         private void HeartDump()
         {
-            Thread thrd = new Thread(Heart);
-            // As a background thread, Heart never keeps the process alive once the foreground
+            Thread thrd = new Thread(MonitorBalance);
+            // As a background thread, MonitorBalance never keeps the process alive once the foreground
             // threads end.
             thrd.IsBackground = true;
             thrd.Start();
@@ -222,45 +222,18 @@ namespace CardPlatClient
 
         private void GetMyDockingList()
         {
+            // LoadMyDockingList calls back here from its worker thread after an auto-check.
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new MethodInvoker(GetMyDockingList));
+                return;
+            }
             // Old rows are removed and the partner panel is hidden before loading, so nothing from
             // the previous load stays on screen if this one fails.
             mydockLsv.DeleteAllRowItem();
             panelUserDocking.Visible = false;
 
-            Thread thrd = new Thread(delegate()
-            {
-                this.Invoke(new Action(() =>
-                {
-                    try
-                    {
-                        TaskLib tLib = new TaskLib();
-                        ActionResult res = tLib.GetGuestList();
-
-                        if (res != null && res.IsOK && res.ExtraInfo != null)
-                        {
-                            // ExtraInfo must be a List<GuestModel>. Any other type throws, the
-                            // catch swallows it, and the list stays empty.
-                            List<GuestModel> rList = (List<GuestModel>)res.ExtraInfo;
-                            List<ListViewItem> lvi = new List<ListViewItem>();
-                            foreach (var item in rList)
-                            {
-                                List<String> ss = new List<string>();
-                                ss.Add(item.Name);
-                                ss.Add(item.ContactPhone);
-                                // Here the test is reversed: any type other than "商户" is shown as
-                                // 仓库.
-                                ss.Add(item.BusinessType == "商户" ? "商户" : "仓库");
-                                ss.Add(item.ComCode);
-                                lvi.Add(new ListViewItem(ss.ToArray()) { Tag = item });
-                            }
-                            mydockLsv.AddRange(lvi);
-                        }
-                    }
-                    catch
-                    {
-                    }
-                }));
-            });
+            Thread thrd = new Thread(LoadMyDockingList);
             thrd.IsBackground = true;
             FrmLoading.Show(thrd);
         }
@@ -293,6 +266,20 @@ namespace CardPlatClient
                 InitialLsvDetail(2);
                 //获取充值记录
                 GetTakeRecord();
+            }
+            else if (cmbRecordType.SelectedIndex == 2)
+            {
+                InitialLsvDetail(1);
+                //加载短信记录
+                this.pageControlDetail.DelLoadDataByPage = new Action<int>(GetSmsRecord);
+                this.pageControlDetail.UpdatePage(1);
+                this.pageControlDetail.Initial();
+            }
+            else if (cmbRecordType.SelectedIndex == 3)
+            {
+                InitialLsvDetail(3);
+                //获取充值记录
+                GetPayRecord();
             }
         }
 
@@ -369,267 +356,32 @@ namespace CardPlatClient
 
         private void GetDetailRecord(int page)
         {
-            this.lsvDetail.Items.Clear();
-
-            Thread thrd = new Thread(delegate()
-            {
-                // Invoke runs this whole body on the UI thread while the worker waits. The TaskLib
-                // call, the list filling and the status text all happen there, which is why
-                // controls are used directly. The thread is not started here; it is handed to
-                // FrmLoading.Show below.
-                this.Invoke(new Action(() =>
-                {
-                    try
-                    {
-                        this.tslLoadingMsg.Text = "正在加载交易记录...";
-                        // The date range comes from the paging control. HH is the 24-hour clock,
-                        // so three in the afternoon is sent as 15:00:00.
-                        CardPlatClient.Model.GridDataModel gData = new CardPlatClient.Model.GridDataModel()
-                        {
-                            FavourableFlag = (int)FavourableFlag.Fee,
-                            OrderNo = "",
-                            SphoneNum = "",
-                            spId = -1,
-                            regionid = -1,
-                            cardid = -1,
-                            payid = -1,
-                            StateFlag = (int)StateFlag.Succeed,
-                            BeginTime = this.pageControlDetail.BeginDateTime.ToString("yyyy-MM-dd HH:mm:ss"),
-                            EndTime = this.pageControlDetail.EndDateTime.ToString("yyyy-MM-dd HH:mm:ss")
-                        };
-                        TaskLib tLib = new TaskLib();
-                        ActionResult res = tLib.GetOverISMPData(gData, page);
-                        if (res != null && res.IsOK)
-                        {
-                            List<Hashtable> htList = ((DataObject)res.ExtraInfo).List;
-                            int totalCount = ((DataObject)res.ExtraInfo).TotalCount;
-                            int totalAcount = ((DataObject)res.ExtraInfo).TotalAcount;
-
-                            //绑定交易记录列表
-                            List<ListViewItem> lvi = new List<ListViewItem>();
-                            foreach (Hashtable item in htList)
-                            {
-                                List<String> ss = new List<string>();
-                                // IDs are zero-padded to eight digits behind the prefix, so ID 42
-                                // becomes "OD00000042". Longer IDs are kept whole, not cut.
-                                ss.Add("OD" + item["ID"].ToString().PadLeft(8, '0'));
-                                ss.Add(item["BaseBalance"].ToString());
-                                ss.Add(item["BusiType"].ToString());
-                                // The stored flag is compared as text with the integer value of
-                                // StateFlag.Succeed. Any other value gets the alternative label.
-                                ss.Add(item["StateFlag"].ToString() == ((int)StateFlag.Succeed).ToString() ? "成功" : "Order-passing Amount"); ss.Add(item["CreateTime"].ToString());
-                                lvi.Add(new ListViewItem(ss.ToArray()));
-
-                                // A Hashtable returns null for a missing key, so rows without
-                                // FavourableFlag are shown in black instead of failing.
-                                if (item["FavourableFlag"] == null)
-                                {
-                                    lvi[lvi.Count - 1].ForeColor = Color.Black;
-                                }
-                                else
-                                {
-                                    // Enum.Parse accepts a numeric string even when no member has
-                                    // that value, and such a value falls to default and shows
-                                    // black. A name that is not a member throws, and the catch
-                                    // below then drops the whole page, because rows reach the list
-                                    // only after the loop.
-                                    switch ((FavourableFlag)Enum.Parse(typeof(FavourableFlag), item["FavourableFlag"].ToString()))
-                                    {
-                                        case FavourableFlag.None:
-                                            lvi[lvi.Count - 1].ForeColor = Color.Black;
-                                            break;
-                                        case FavourableFlag.Commission:
-                                        case FavourableFlag.Award:
-                                            lvi[lvi.Count - 1].ForeColor = Color.ForestGreen;
-                                            break;
-                                        case FavourableFlag.Fee:
-                                        case FavourableFlag.Deduction:
-                                            lvi[lvi.Count - 1].ForeColor = Color.Red;
-                                            break;
-                                        default:
-                                            lvi[lvi.Count - 1].ForeColor = Color.Black;
-                                            break;
-                                    }
-                                }
-                            }
-
-                            //更新分页控件的相关数据
-                            detailLsv.AddRange(lvi);
-                            this.pageControlDetail.TotalCount = totalCount;
-                            // The page count rounds up. With a CountPerPage of 20, 40 rows give
-                            // 39/20+1 = 2 pages and 41 rows give 3. Zero rows give -1/20+1 = 1,
-                            // because C# integer division truncates toward zero, so an empty
-                            // result still shows one page.
-                            this.pageControlDetail.TotalPage = (totalCount - 1) / Constants.CountPerPage + 1;
-                            // Page data changes only after a successful load. On failure the
-                            // control keeps its previous page numbers and the list stays empty.
-                            this.pageControlDetail.CurrentPage = page;
-                        }
-                    }
-                    catch
-                    {
-                    }
-                    // This runs after the catch, so the loading message is cleared on success and
-                    // on failure alike.
-                    this.tslLoadingMsg.Text = "";
-                }));
-            });
+            detailLsv.DeleteAllRowItem();
+            Thread thrd = new Thread(new DetailRecordQuery { owner = this, page = page }.Load);
             thrd.IsBackground = true;
             FrmLoading.Show(thrd);
         }
 
         private void GetSmsRecord(int page)
         {
-            this.lsvDetail.Items.Clear();
-
-            Thread thrd = new Thread(delegate()
-            {
-                this.Invoke(new Action(() =>
-                {
-                    try
-                    {
-                        this.tslLoadingMsg.Text = "正在加载消息记录...";
-                        CardPlatClient.Model.GridDataModel gData = new CardPlatClient.Model.GridDataModel()
-                        {
-                            FavourableFlag = 0,
-                            OrderNo = "",
-                            SphoneNum = "",
-                            spId = -1,
-                            regionid = -1,
-                            cardid = -1,
-                            payid = -1,
-                            StateFlag = (int)StateFlag.Succeed,
-                            BeginTime = this.pageControlDetail.BeginDateTime.ToString("yyyy-MM-dd HH:mm:ss"),
-                            EndTime = this.pageControlDetail.EndDateTime.ToString("yyyy-MM-dd HH:mm:ss")
-                        };
-                        TaskLib tLib = new TaskLib();
-                        ActionResult res = tLib.LookLogsByInterface(null, page);
-                        if (res != null && res.IsOK)
-                        {
-
-                            List<LogsModel> htList = ((LogsModel)res.ExtraInfo).List;
-                            int totalCount = ((LogsModel)res.ExtraInfo).TotalCount;
-
-                            //绑定充值记录列表
-                            List<ListViewItem> lvi = new List<ListViewItem>();
-                            foreach (var item in htList)
-                            {
-                                List<String> ss = new List<string>();
-                                ss.Add("LG" + item.ID.ToString().PadLeft(8, '0'));
-                                ss.Add(item.BusiType);
-                                ss.Add(item.LogContent);
-                                // This keeps the first 19 characters, the length of "yyyy-MM-dd
-                                // HH:mm:ss". A shorter CreateTime throws, and the catch then drops
-                                // the whole page.
-                                ss.Add(item.CreateTime.Substring(0, 19));
-                                lvi.Add(new ListViewItem(ss.ToArray()));
-                            }
-
-                            //更新分页控件的相关数据
-                            detailLsv.AddRange(lvi);
-                            this.pageControlDetail.TotalCount = totalCount;
-                            this.pageControlDetail.TotalPage = (totalCount - 1) / Constants.CountPerPage + 1;
-                            this.pageControlDetail.CurrentPage = page;
-                        }
-                    }
-                    catch
-                    {
-                    }
-                    this.tslLoadingMsg.Text = "";
-                }));
-            });
+            detailLsv.DeleteAllRowItem();
+            Thread thrd = new Thread(new SmsRecordQuery { owner = this, page = page }.Load);
             thrd.IsBackground = true;
             FrmLoading.Show(thrd);
         }
 
         private void GetTakeRecord()
         {
-            this.lsvDetail.Items.Clear();
-
-            Thread thrd = new Thread(delegate()
-            {
-                this.Invoke(new Action(() =>
-                {
-                    try
-                    {
-                        this.tslLoadingMsg.Text = "正在加载账户抬升记录...";
-                        TaskLib tLib = new TaskLib();
-                        ActionResult res = tLib.QueryTakeCredit();
-                        if (res != null && res.IsOK)
-                        {
-                            //绑定充值记录列表
-                            List<ListViewItem> lvi = new List<ListViewItem>();
-                            DataTable dt = (DataTable)res.ExtraInfo;
-                            // Select with no filter expression returns every row, here sorted so
-                            // the highest ID comes first.
-                            foreach (DataRow row in dt.Select("", "ID desc"))
-                            {
-                                List<String> ss = new List<string>();
-                                // Convert.ToInt32 throws on a DBNull ID, and the catch then drops
-                                // the whole list.
-                                int id = Convert.ToInt32(row["ID"]);
-                                ss.Add("TK" + id.ToString().PadLeft(8, '0'));
-                                ss.Add(row["StateMsg"].ToString());
-                                ss.Add(row["AccountAmount"].ToString());
-                                ss.Add(row["AccountType"].ToString());
-                                ss.Add(row["CreateTime"].ToString());
-                                lvi.Add(new ListViewItem(ss.ToArray()));
-                            }
-
-                            detailLsv.AddRange(lvi);
-                        }
-                    }
-                    catch
-                    {
-                    }
-                    this.tslLoadingMsg.Text = "";
-                }));
-            });
+            detailLsv.DeleteAllRowItem();
+            Thread thrd = new Thread(LoadTakeRecord);
             thrd.IsBackground = true;
             FrmLoading.Show(thrd);
         }
 
         private void GetPayRecord()
         {
-            this.lsvDetail.Items.Clear();
-
-            Thread thrd = new Thread(delegate()
-            {
-                this.Invoke(new Action(() =>
-                {
-                    try
-                    {
-                        this.tslLoadingMsg.Text = "正在加载充值记录...";
-                        TaskLib tLib = new TaskLib();
-                        ActionResult res = tLib.QueryPayInfo();
-                        if (res != null && res.IsOK)
-                        {
-                            //绑定充值记录列表
-                            List<ListViewItem> lvi = new List<ListViewItem>();
-                            List<PayOrderModel> orders = (List<PayOrderModel>)res.ExtraInfo;
-                            foreach (var item in orders)
-                            {
-                                List<String> ss = new List<string>();
-                                int id = item.Id;
-                                ss.Add("PY" + id.ToString().PadLeft(8, '0'));
-                                ss.Add(item.StateMsg);
-                                ss.Add(item.PayMethod);
-                                ss.Add(item.CreateTime.ToString());
-                                // The amount always has two decimals in the current culture, so
-                                // 12.5 shows as "12.50".
-                                ss.Add(item.PayAmount.ToString("0.00"));
-                                lvi.Add(new ListViewItem(ss.ToArray()));
-                            }
-
-                            detailLsv.AddRange(lvi);
-                        }
-                    }
-                    catch
-                    {
-                    }
-                    this.tslLoadingMsg.Text = "";
-                }));
-            });
+            detailLsv.DeleteAllRowItem();
+            Thread thrd = new Thread(LoadPayRecord);
             thrd.IsBackground = true;
             FrmLoading.Show(thrd);
         }

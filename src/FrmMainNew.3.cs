@@ -449,6 +449,61 @@ namespace CardPlatClient
 			}
 		}
 
+		/// <summary>
+		/// 读取设备文件的内容并清空该文件，文件不存在时返回空字符串
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private string readLocalFile(string filepath)
+		{
+			if (!File.Exists(filepath))
+			{
+				return "";
+			}
+			Encoding encoding;
+			// GetType closes the stream it reads, so the file is opened again for reading.
+			using (FileStream fileStream = new FileStream(filepath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+			{
+				encoding = FrmMainNew.GetType(fileStream);
+			}
+			using (FileStream fileStream = new FileStream(filepath, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite))
+			{
+				string text = new StreamReader(fileStream, encoding).ReadToEnd();
+				fileStream.SetLength(0L);
+				return text;
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void Delay(int seconds)
+		{
+			Thread.Sleep(seconds * 1000);
+		}
+
+		/// <summary>
+		/// 查询号码的省份、地区和运营商，返回上传用的号码信息；查不到时只返回号码
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private string getPhoneInfo(TaskLib taskLib, string script, string phone, out string info)
+		{
+			info = "";
+			ActionResult result = taskLib.SelPhoneInfoByBaidu(phone);
+			if (!result.IsOK)
+			{
+				result = taskLib.SelPhoneInfoByTaobao(phone);
+			}
+			if (!result.IsOK)
+			{
+				return phone;
+			}
+			string province = result.ExtraInfo.ToString();
+			string area = result.ExtraInfo2.ToString();
+			string operators = result.ExtraInfo3.ToString();
+			int operatorIndex;
+			int.TryParse(operators, out operatorIndex);
+			info = province + area + new string[] { "", "移动", "联通", "电信" }[operatorIndex];
+			return phone + "," + province + "," + area + "," + operators;
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void uploadPhone(object obj)
 		{

@@ -7,9 +7,9 @@ using CardPlatClient.Helper;
 using CardPlatClient.Model;
 using System.Threading;
 using System.Runtime.CompilerServices;
-using CardPlatClient.ConstValue;
-using CardPlatClient.Service;
 using System.Web.Script.Serialization;
+using System.IO;
+using System.Security.AccessControl;
 
 namespace CardPlatClient
 {
@@ -100,6 +100,50 @@ namespace CardPlatClient
         {
              FrmCardItemSet frm = new FrmCardItemSet();
              frm.Show();
+        }
+
+        //开始接码
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void btnStartWork_Click(object sender, EventArgs e)
+        {
+            areaCode = cmbAreaCode.Text;
+            string path;
+            deviceType = isExsitProcess(out cMainHwnd, out path);
+            if (deviceType == DeviceType.None)
+            {
+                MessageBox.Show("未检测到设备程序，请先启动设备程序！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            if (!string.IsNullOrEmpty(path))
+                SetFolderACL(Path.GetDirectoryName(path), "Everyone", FileSystemRights.FullControl, AccessControlType.Allow);
+
+            IsStop = false;
+            itemList = new Dictionary<string, ComModel>();
+            pool = new ThreadPoolEx(10);
+
+            phoneThrd = new Thread(PhoneFileMethod);
+            recThrd = new Thread(receiveSmsFileMethod);
+            sendThrd = new Thread(sendSmsFileMethod);
+            sendStateThrd = new Thread(sendSmsStateFileMethod);
+            foreach (Thread thrd in new Thread[] { phoneThrd, recThrd, sendThrd, sendStateThrd })
+            {
+                thrd.IsBackground = true;
+                thrd.Start();
+            }
+
+            btnStartWork.Enabled = false;
+            btnStopWork.Enabled = true;
+            WriteLog("开始接码，设备：" + deviceType);
+        }
+
+        //停止接码
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void btnStopWork_Click(object sender, EventArgs e)
+        {
+            btnStopWork.Enabled = false;
+            Thread thrd = new Thread(StopWork);
+            thrd.IsBackground = true;
+            FrmLoading.Show(thrd);
         }
          
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -330,31 +374,7 @@ namespace CardPlatClient
             // The list is cleared on the UI thread before the worker starts. A null or empty
             // result leaves it empty.
             listViewDockingUser.Items.Clear();
-            Thread thread = new Thread(() =>
-            {             
-                TaskLib taskLib = new TaskLib();
-                List<CooperationInfo> list = taskLib.GetCooperationBusinessList(dockingCode);
-                if (list == null || list.Count == 0)
-                    return;
-
-                foreach (CooperationInfo item in list)
-                {
-                    // The row builder receives these fields by position only, so this order
-                    // decides which value lands in which column.
-                    string[] arrParams = new string[]{
-                        item.spreadChannel,
-                        item.UserName,
-                        item.BusinessName,
-                        item.IsCompMoneyFlow,
-                        item.Tel,
-                        item.MoneyFlow,
-                        item.DetectionDate,
-                        item.ExcusivityType
-                    };
-
-                    addDockingUserForAgency(arrParams);
-                }
-            });
+            Thread thread = new Thread(() => QueryDockingUsers(dockingCode));
             thread.IsBackground = true;
             FrmLoading.Show(thread);
         }
@@ -539,28 +559,8 @@ namespace CardPlatClient
         private void ShowUserList(string dockingCode)
         {
             listViewDockingUser.Items.Clear();
-            // Performs the same fetch and row building as LoadDockingUserList.
-            Thread thread = new Thread(() =>
-            {
-                TaskLib taskLib = new TaskLib();
-                List<CooperationInfo> list = taskLib.GetCooperationBusinessList(dockingCode);
-                if (list == null || list.Count == 0)
-                    return;
-                foreach (CooperationInfo item in list)
-                { 
-                    string[] arrParams = new string[]{
-                        item.spreadChannel,
-                        item.UserName,
-                        item.BusinessName,
-                        item.IsCompMoneyFlow,
-                        item.Tel,
-                        item.MoneyFlow,
-                        item.DetectionDate,
-                        item.ExcusivityType
-                    };
-                    addDockingUserForAgency(arrParams);
-                }
-            });
+            // Shows the receiving users of the docking, without looking for merchants first.
+            Thread thread = new Thread(() => QueryExclusivityUsers(dockingCode));
             thread.IsBackground = true;
             FrmLoading.Show(thread);
         }

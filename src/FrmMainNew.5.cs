@@ -569,6 +569,12 @@ namespace CardPlatClient
         #endregion
 
         #region 修改密保
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ModifyMibao(string id, string answer, string newid, string newanswer)
+        {
+            new ModifyMibaoTask { owner = this, id = id, answer = answer, newid = newid, newanswer = newanswer }.Run();
+        }
+
         private sealed class ModifyMibaoTask
         {
             public string id;

@@ -5,20 +5,11 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
 using System.Runtime.InteropServices;
-using CardPlatClient.DAL;
 using CardPlatClient.Model;
 using CardPlatClient.Helper;
-using System.Data.SQLite;
 using System.Net.Sockets;
 using System.Web.Script.Serialization;
-using CardPlatClient.Helper.UploadFile;
 
-using ONECARD.Core;
-using ONECARD.Core.Data;
-using ONECARD.BLL.PageFun;
-using ONECARD.DataHelper;
-using ONECARD.Factory;
-using ONECARD.Model;
 using System.Timers;
 
 

@@ -23,16 +23,9 @@ namespace CardPlatClient.Data
         //-- 我的通道ID
         public static string PassageWayId;
 
-        //-- 本地数据库操作对象
-        public static DbLib Conn;
-
-        //-- 同步数据使用的数据库操作对象：
-        public static DbLib Conn2;
-
-        public static DbLib Conn3;
-
-        public static DbLib Conn4;
-
         public static SystemSetModel SystemSet;
+
+        //-- 消息框标题
+        public static string DefaultTitle = "提示";
     }
 }

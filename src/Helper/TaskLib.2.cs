@@ -77,19 +77,19 @@ namespace CardPlatClient.Helper
                 {
                     for (int i = 0; i < mlist.Count; i++)
                     {
-                        string ProId = mlist[i].Groups[3].Value;
-                        string ProName = mlist[i].Groups[5].Value;
-                        string RecvPrice = mlist[i].Groups[4].Value;
+                        string ProId = mlist[i].Groups[1].Value;
+                        string ProName = mlist[i].Groups[2].Value;
+                        string RecvPrice = mlist[i].Groups[3].Value;
                         // Prices are normalised to two decimals: "2" becomes "2.00", "1.5" becomes
                         // "1.50", and "3.456" becomes "3.46". A value like "." or "1.2.3" fits the
                         // pattern but makes Double.Parse throw, which ends in the catch below.
                         RecvPrice = string.Format("{0:0.00}", Double.Parse(RecvPrice));
-                        string SendPrice = mlist[i].Groups[2].Value;
+                        string SendPrice = mlist[i].Groups[4].Value;
                         SendPrice = string.Format("{0:0.00}", Double.Parse(SendPrice));
 
                         string ProType = mlist[i].Groups[6].Value;
 
-                        string isChecked = (mlist[i].Groups[1].Value != null ? mlist[i].Groups[1].Value : "");
+                        string isChecked = (mlist[i].Groups[5].Value != null ? mlist[i].Groups[5].Value : "");
                         if (ProType == "0")
                         {
                             dOutputList.Add(new SmsItemModel() { ProId = ProId, ProName = ProName, RecvPrice = RecvPrice, SendPrice = SendPrice, ProType = ProType, IsChecked = !string.IsNullOrEmpty(isChecked) });
@@ -260,14 +260,14 @@ namespace CardPlatClient.Helper
                 {
                     for (int i = 0; i < mlist.Count; i++)
                     {
-                        string ProId = mlist[i].Groups[3].Value;
-                        string ProName = mlist[i].Groups[5].Value;
-                        string RecvPrice = mlist[i].Groups[4].Value;
+                        string ProId = mlist[i].Groups[1].Value;
+                        string ProName = mlist[i].Groups[2].Value;
+                        string RecvPrice = mlist[i].Groups[3].Value;
                         RecvPrice = string.Format("{0:0.00}", Double.Parse(RecvPrice));
-                        string SendPrice = mlist[i].Groups[2].Value;
+                        string SendPrice = mlist[i].Groups[4].Value;
                         SendPrice = string.Format("{0:0.00}", Double.Parse(SendPrice));
                         string ProType = mlist[i].Groups[6].Value;
-                        string isChecked = (mlist[i].Groups[1].Value != null ? mlist[i].Groups[1].Value : "");
+                        string isChecked = (mlist[i].Groups[5].Value != null ? mlist[i].Groups[5].Value : "");
                         if (ProType == proType)
                         {
                             // IsChecked is set true for every kept item rather than read from the

@@ -1,4 +1,3 @@
-using PhoneSDK.Helper;
 using System;
 using System.Collections.Generic;
 using CardPlatClient.Data;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Security.Cryptography;
 using CardPlatClient.Data;
-using CardPlatClient.View;
 using System.Web;
 using CardPlatClient.Model;
 using CardPlatClient.Helper;

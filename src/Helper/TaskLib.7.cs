@@ -448,7 +448,7 @@ namespace CardPlatClient.Helper
                                 string content = batchs[j]["content"].ToString();
                                 
 
-                                record.Add(new SmsRecordModel(id, phone, sendtime, content));
+                                record.Add(new SmsRecordModel(id, phone, content, sendtime));
 
                             }
                         int length = 0;

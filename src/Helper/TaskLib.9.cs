@@ -7,7 +7,7 @@ using CardPlatClient.Data;
 
 namespace CardPlatClient.Helper
 {
-    class TaskLib
+    partial class TaskLib
     {
         public static HttpHelperEx http = new HttpHelperEx();
 

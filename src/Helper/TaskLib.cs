@@ -11,9 +11,6 @@ namespace CardPlatClient.Helper
 {
     partial class TaskLib
     {
-        public static HttpHelperEx http;
-        private HttpHelperEx httphelper;
-
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public ActionResult Login(string name, string pwd)
         {
@@ -38,6 +35,7 @@ namespace CardPlatClient.Helper
                 string[] userinfo = msg.Split('|');
 
                 UserModel userModel = new UserModel();
+                userModel.Name = name;
                 userModel.Token = userinfo[0].Replace("{", "\"").Split(':')[1];
                 userModel.Balance = userinfo[1].Replace("{", "\"").Split(':')[1];
                 userModel.BusinessType = userinfo[2].Replace("\"BusinessType\":", "").Trim();
@@ -67,7 +65,7 @@ namespace CardPlatClient.Helper
             HttpResult result = http.GetHtml(item);
             if (result.StatusCode != HttpStatusCode.OK) return null;
             string rshtml = result.Html;
-            string error = RegexHelper.GetSingleMatchGroupValue(rshtml, "(?is)",1);
+            string error = RegexHelper.GetSingleMatchGroupValue(rshtml, @"(?is)<span id=""error"">(\d+)</span>",1);
             if (error != "0") return null;
             MatchCollection matchCollection = RegexHelper.GetMultiMatch(rshtml, @"<a\shref=""/B_Safe_SafeQuestion\.html\?safeid=(?<safeid>[^""]*)"">\s*(?<safe>[^<]*)\s*</a>");
             if (matchCollection == null || matchCollection.Count == 0) return null;
