@@ -14,13 +14,14 @@ namespace CardPlatClient.Helper
         /// <param name="enabled"></param>
         public static void SetEnabled(Button btn, bool enabled)
         {
-            // Failures, such as a null or disposed button or one with no handle yet, are
-            // swallowed, and the button stays unchanged.
+            // Failures, such as a null or disposed button, are swallowed, and the button stays
+            // unchanged. The form marshals the call, since a button in a hidden panel may have no
+            // handle yet.
             try
             {
                 // Invoke waits until the UI thread applies the change, so background threads may
                 // call this.
-                btn.Invoke((MethodInvoker)(() =>
+                (btn.TopLevelControl ?? btn).Invoke((MethodInvoker)(() =>
                 {
                     btn.Enabled = enabled;
                 }));
@@ -38,7 +39,7 @@ namespace CardPlatClient.Helper
         {
             try
             {
-                btn.Invoke((MethodInvoker)(() =>
+                (btn.TopLevelControl ?? btn).Invoke((MethodInvoker)(() =>
                 {
                     btn.Visible = visible;
                 }));

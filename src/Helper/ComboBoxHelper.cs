@@ -11,7 +11,7 @@ namespace CardPlatClient.Helper
         {
             try
             {
-                cmb.Invoke((MethodInvoker)(() =>
+                (cmb.TopLevelControl ?? cmb).Invoke((MethodInvoker)(() =>
                 {
                     cmb.Items.AddRange(items);
                 }));

@@ -11,7 +11,7 @@ namespace CardPlatClient.Helper
         {
             try
             {
-                lbl.Invoke((MethodInvoker)(() =>
+                (lbl.TopLevelControl ?? lbl).Invoke((MethodInvoker)(() =>
                 {
                     lbl.Text = text;
                 }));

@@ -63,8 +63,10 @@ namespace CardPlatClient.Helper
         {
             try
             {
-                if (listView.InvokeRequired)
-                    listView.Invoke(action);
+                // A control inside a hidden panel may have no handle yet; its form marshals the call.
+                Control owner = listView.TopLevelControl ?? listView;
+                if (owner.InvokeRequired)
+                    owner.Invoke(action);
                 else
                     action();
             }

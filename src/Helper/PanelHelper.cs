@@ -11,7 +11,7 @@ namespace CardPlatClient.Helper
         {
             try
             {
-                panel.Invoke((MethodInvoker)(() =>
+                (panel.TopLevelControl ?? panel).Invoke((MethodInvoker)(() =>
                 {
                     panel.Visible = visible;
                 }));

@@ -11,7 +11,7 @@ namespace CardPlatClient.Helper
         {
             try
             {
-                txt.Invoke((MethodInvoker)(() =>
+                (txt.TopLevelControl ?? txt).Invoke((MethodInvoker)(() =>
                 {
                     txt.Clear();
                 }));

@@ -20,7 +20,7 @@ using Xunit;
 public abstract class Srv : IDisposable
 {
     protected readonly StubServer Server = new StubServer(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data.json"));
-    protected readonly TaskLib T = new TaskLib();
+    internal readonly TaskLib T = new TaskLib();
 
     protected Srv()
     {

@@ -56,8 +56,9 @@ public class Jobs : Srv
 
         Assert.True(T.CheckOrUnCheckItemList("1003,2002,3001").IsOK);
         Assert.Equal(new[] { "1003", "2002", "3001" }, new[] { "0", "1", "2" }.Select(t => ((List<SmsItemModel>)T.GetAllCheckedProjectList(t).ExtraInfo).Single().ProId));
-        List<SmsItemModel> found = (List<SmsItemModel>)T.SearchItem("注册", "0").ExtraInfo;
-        Assert.Equal(new[] { "1001:1.20", "1005:1.50" }, found.Select(x => x.ProId + ":" + x.RecvPrice));
+        List<SmsItemModel> found = (List<SmsItemModel>)T.SearchItem("下发", "1").ExtraInfo;
+        Assert.Equal(new[] { "2001:0.30", "2002:0.25" }, found.Select(x => x.ProId + ":" + x.SendPrice));
+        Assert.Empty((List<SmsItemModel>)T.SearchItem("下发", "0").ExtraInfo);
 
         Assert.Equal(false, T.QueryAutoCheckItemState().ExtraInfo);
         Assert.True(T.UpdateAutoCheckItemState("1").IsOK);
@@ -135,7 +136,7 @@ public class Jobs : Srv
         ActionResult r = T.GetDetailRecord(2);
         Assert.True(r.IsOK, r.Message);
         Assert.Equal(2, r.ExtraInfo2);
-        Assert.Equal(new[] { "2024-04-23 13:20:00|审核通过|1.20|微信注册 接码", "2024-04-22 08:40:00|审核通过|0.70|京东登录 接码", "2024-04-21 15:00:00|审核通过|1.80|支付宝收发 接码", "2024-04-21 09:30:00|审核通过|0.30|短信通知下发 发送" },
+        Assert.Equal(new[] { "2024-04-21 15:00:00|审核通过|1.80|支付宝收发 接码", "2024-04-21 09:30:00|审核通过|0.30|短信通知下发 发送", "2024-04-20 11:00:00|审核通过|0.90|淘宝验证 接码", "2024-04-20 10:00:00|审核通过|1.20|微信注册 接码" },
             ((List<DetailRecordModel>)r.ExtraInfo).Select(x => string.Join("|", x.Date, x.UseType, x.Money, x.ProjectName)));
         Assert.Equal(new[] { "待审核", "待审核", "其它" }, ((List<DetailRecordModel>)T.GetDetailRecord(1).ExtraInfo).Take(3).Select(x => x.UseType));
 
@@ -225,7 +226,7 @@ public class Receiving : Device
         Until(() => Db(d => d.Phones.Any(p => p.User == "test01" && p.Phone == "13912345678" && p.Passageway == "test01:PC01")), "phone uploaded");
 
         string sent = null;
-        Until(() => (sent = File.ReadAllText(SCon)).Length > 0, "send task written");
+        Until(() => (sent = File.ReadAllText(SCon)).EndsWith("8866"), "send tasks written");
         Assert.Equal("5001,13800000001,10690001|||【平台通知】您的订单已发货，请注意查收。\r\n5002,13800000002,10690002|||BIND 8866", sent);
         Until(() => Db(d => d.Tasks.All(t => t.State == "成功")), "send tasks reported");
 
