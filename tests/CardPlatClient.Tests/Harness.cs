@@ -5,6 +5,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using CardPlatClient;
@@ -24,15 +25,19 @@ public abstract class Srv : IDisposable
 
     protected Srv()
     {
-        TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-        l.Start();
-        int port = ((IPEndPoint)l.LocalEndpoint).Port;
-        l.Stop();
+        int port = FreePort();
         Server.Start(port);
         Config.Host = "http://127.0.0.1:" + port + "/";
         Cache.SystemSet = new SystemSetModel();
         Cache.PcDeviceCode = "PC01";
         Login("test01", "123456");
+    }
+
+    public static int FreePort()
+    {
+        TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+        l.Start();
+        try { return ((IPEndPoint)l.LocalEndpoint).Port; } finally { l.Stop(); }
     }
 
     protected void Login(string name, string pwd) { ActionResult r = T.Login(name, pwd); Assert.True(r.IsOK, r.Message); }
@@ -48,15 +53,14 @@ public abstract class Srv : IDisposable
 
     public static object Call(object o, string name, params object[] a)
     {
-        Type t = o as Type ?? o.GetType();
-        try { return t.GetMethods(Priv).First(m => m.Name == name && m.GetParameters().Length == a.Length).Invoke(o is Type ? null : o, a); }
+        try { return o.GetType().GetMethods(Priv).First(m => m.Name == name && m.GetParameters().Length == a.Length).Invoke(o, a); }
         catch (TargetInvocationException e) { throw e.InnerException; }
     }
 
     public static object Get(object o, string field) { return o.GetType().GetField(field, Priv).GetValue(o); }
 
     /// <summary>Pumps the calling (UI) thread until the condition holds.</summary>
-    public static void Until(Func<bool> cond, string what, int seconds = 30)
+    public void Until(Func<bool> cond, string what, int seconds = 30)
     {
         DateTime end = DateTime.Now.AddSeconds(seconds);
         while (true)
@@ -64,13 +68,43 @@ public abstract class Srv : IDisposable
             bool ok;
             try { ok = cond(); } catch { ok = false; }
             if (ok) return;
-            Assert.True(DateTime.Now < end, "timed out waiting for: " + what);
+            Assert.True(DateTime.Now < end, "timed out waiting for: " + what + Diag());
             Application.DoEvents();
             Thread.Sleep(20);
         }
     }
 
+    protected virtual string Diag() { return ""; }
+
     public virtual void Dispose() { Server.Stop(); }
+}
+
+/// <summary>Passes TCP traffic through to a port and keeps what the client sent.</summary>
+public sealed class Relay
+{
+    public readonly StringBuilder Sent = new StringBuilder();
+    public readonly int Port;
+
+    public Relay(int target)
+    {
+        TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+        l.Start();
+        Port = ((IPEndPoint)l.LocalEndpoint).Port;
+        Run(() => { while (true) { TcpClient c = l.AcceptTcpClient(), s = new TcpClient("127.0.0.1", target); Pipe(c, s, true); Pipe(s, c, false); } });
+    }
+
+    static void Run(ThreadStart f) { new Thread(() => { try { f(); } catch { } }) { IsBackground = true }.Start(); }
+
+    void Pipe(TcpClient from, TcpClient to, bool keep)
+    {
+        Run(() =>
+        {
+            byte[] buf = new byte[65536];
+            for (int n; (n = from.GetStream().Read(buf, 0, buf.Length)) > 0; to.GetStream().Write(buf, 0, n))
+                if (keep) lock (Sent) Sent.Append(Encoding.UTF8.GetString(buf, 0, n));
+            to.Close();
+        });
+    }
 }
 
 /// <summary>The main window, shown (so its Load runs) on the test thread.</summary>
@@ -82,6 +116,8 @@ public abstract class Win : Srv
 
     protected string Log { get { return ((TextBox)Get(F, "txtLog")).Text; } }
 
+    protected override string Diag() { return "\nlog:\n" + Log; }
+
     public override void Dispose()
     {
         typeof(FrmMainNew).GetField("StopAll", Priv).SetValue(F, true);
@@ -92,18 +128,22 @@ public abstract class Win : Srv
 }
 
 /// <summary>The main window receiving from a device stand-in: a process named DingMoKa_Server runs and
-/// the device files live in Application.StartupPath, which is also made the working folder.</summary>
+/// the device files live in Application.StartupPath, which is also made the working folder. The phone
+/// look-ups' public hosts are unreachable here but take seconds to fail, so non-local HTTP goes to a
+/// closed local port and fails at once.</summary>
 public abstract class Device : Win
 {
     readonly string dir = Path.Combine(Path.GetTempPath(), "dev" + Guid.NewGuid().ToString("N"));
     readonly Process proc;
     readonly string oldCwd = Environment.CurrentDirectory;
     readonly bool madeEtc;
+    readonly IWebProxy oldProxy = WebRequest.DefaultWebProxy;
     protected static readonly string Home = Application.StartupPath;
     protected static readonly string PCon = Path.Combine(Home, "etc", "p.con"), SCon = Path.Combine(Home, "etc", "s.con"), State = Path.Combine(Home, "SendStateMessageFile.txt");
 
     protected Device()
     {
+        WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + FreePort(), true);
         Directory.CreateDirectory(dir);
         File.Copy("/bin/sleep", Path.Combine(dir, "DingMoKa_Server"));
         Process.Start("chmod", "+x " + Path.Combine(dir, "DingMoKa_Server")).WaitForExit();
@@ -128,6 +168,7 @@ public abstract class Device : Win
             Clean();
             if (madeEtc) Directory.Delete(Path.Combine(Home, "etc"), true);
             Environment.CurrentDirectory = oldCwd;
+            WebRequest.DefaultWebProxy = oldProxy;
             proc.Kill();
             proc.WaitForExit();
             Directory.Delete(dir, true);

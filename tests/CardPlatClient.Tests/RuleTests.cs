@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Security.Cryptography;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -23,10 +22,7 @@ public class Rules : Srv
         Assert.Equal("False 安全问题或答案错误", r.IsOK + " " + r.Message);
         Assert.Equal(1.5, Db(d => d.Dockings[0].Recv));
 
-        TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-        l.Start();
-        Config.Host = "http://127.0.0.1:" + ((IPEndPoint)l.LocalEndpoint).Port + "/";
-        l.Stop();
+        Config.Host = "http://127.0.0.1:" + FreePort() + "/";
         var down = new (Func<ActionResult> call, string msg)[]
         {
             (() => T.Login("test01", "123456"), "登录失败，请检查网络后重试"),
@@ -64,19 +60,21 @@ public class DeviceFiles
     }
 
     [Theory]
-    [InlineData("utf-8", true, "utf-8")]
-    [InlineData("utf-8", false, "utf-8")]
-    [InlineData("utf-16BE", true, "utf-16BE")]
-    [InlineData("gb2312", false, null)]
-    public void GetTypePicksTheFilesEncoding(string name, bool bom, string expected)
+    [InlineData("utf-8")]
+    [InlineData("utf-16BE")]
+    public void GetTypeFollowsTheByteOrderMark(string name)
     {
-        string p = Write(name, bom);
-        try
-        {
-            using (FileStream fs = File.OpenRead(p))
-                Assert.Same(expected == "utf-8" ? Encoding.UTF8 : expected == null ? Encoding.Default : Encoding.BigEndianUnicode, FrmMainNew.GetType(fs));
-        }
+        string p = Write(name, true);
+        try { using (FileStream fs = File.OpenRead(p)) Assert.Same(Encoding.GetEncoding(name).CodePage == 65001 ? Encoding.UTF8 : Encoding.BigEndianUnicode, FrmMainNew.GetType(fs)); }
         finally { File.Delete(p); }
+    }
+
+    [Fact]
+    public void UnmarkedTextIsTakenForUtf8OnlyWhenItIsValidUtf8()
+    {
+        Func<string, bool> isUtf8 = name => (bool)typeof(FrmMainNew).GetMethod("IsUTF8Bytes", Srv.Priv).Invoke(null, new object[] { Encoding.GetEncoding(name).GetBytes(Text) });
+        Assert.True(isUtf8("utf-8"));
+        Assert.False(isUtf8("gb2312"));
     }
 
     [Theory]
@@ -102,14 +100,17 @@ public class DeviceRules : Device
     [Fact]
     public void PhoneFileTakesLineEndNumbersOnceInBatchesOfAtMost200()
     {
+        Relay relay = new Relay(new Uri(Config.Host).Port);
+        Config.Host = "http://127.0.0.1:" + relay.Port + "/";
         string[] nums = Enumerable.Range(0, 2500).Select(i => (13000000000L + i).ToString()).ToArray();
-        File.WriteAllText(PCon, string.Join("\n", nums) + "\ntel 13800000011\n13800000011\n1234567\n13800000012 x\n123456789012345\n");
-        Until(() => Db(d => d.Phones.Count(p => p.User == "test01")) == 2501, "phones uploaded", 90);
+        File.WriteAllText(PCon, string.Join("\n", nums) + "\ntel 13800000011\n13800000011\n1234567\n13800000012 x\n");
+        Until(() => Db(d => d.Phones.Count(p => p.User == "test01")) == 2501, "phones uploaded", 60);
         Thread.Sleep(300);
         Assert.Equal(nums.Concat(new[] { "13800000011" }).OrderBy(x => x), Db(d => d.Phones.Where(p => p.User == "test01").Select(p => p.Phone).OrderBy(x => x).ToList()));
-        int[] batches = Regex.Matches(Log, "上传手机号成功:成功上传(\\d+)个号码").Cast<Match>().Select(m => int.Parse(m.Groups[1].Value)).ToArray();
+        int[] batches;
+        lock (relay.Sent) batches = Regex.Matches(relay.Sent.ToString(), "phoneCommData=([^&]*)").Cast<Match>().Select(m => WebUtility.UrlDecode(m.Groups[1].Value).Split('-').Length).ToArray();
         Assert.Equal(2501, batches.Sum());
-        Assert.True(batches.Max() <= 200, string.Join(",", batches));
+        Assert.Equal(200, batches.Max());
     }
 
     [Fact]
