@@ -9,7 +9,7 @@ namespace CardPlatClient
 {
     public partial class FrmPublicExcusivitySet : Form
     {
-        public string dockingCode = "";
+        private string dockingCode = "";
 
         public bool SetOK = false;
 
