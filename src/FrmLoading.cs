@@ -26,14 +26,6 @@ namespace CardPlatClient
         /// <param name="thread">未启动的线程</param>
         public static void Show(Thread thread)
         {
-            // Called from a worker thread, the work runs without a window of its own.
-            Form uiForm = Application.OpenForms.Count > 0 ? Application.OpenForms[0] : null;
-            if (uiForm != null && uiForm.InvokeRequired)
-            {
-                thread.Start();
-                return;
-            }
-
             FrmLoading frm = new FrmLoading();
             frm.workThread = thread;
             lock (lockObj)

@@ -356,32 +356,31 @@ namespace CardPlatClient
 
         private void GetDetailRecord(int page)
         {
-            detailLsv.DeleteAllRowItem();
-            Thread thrd = new Thread(new DetailRecordQuery { owner = this, page = page }.Load);
-            thrd.IsBackground = true;
-            FrmLoading.Show(thrd);
+            LoadRecords(new DetailRecordQuery { owner = this, page = page }.Load);
         }
 
         private void GetSmsRecord(int page)
         {
-            detailLsv.DeleteAllRowItem();
-            Thread thrd = new Thread(new SmsRecordQuery { owner = this, page = page }.Load);
-            thrd.IsBackground = true;
-            FrmLoading.Show(thrd);
+            LoadRecords(new SmsRecordQuery { owner = this, page = page }.Load);
         }
 
         private void GetTakeRecord()
         {
-            detailLsv.DeleteAllRowItem();
-            Thread thrd = new Thread(LoadTakeRecord);
-            thrd.IsBackground = true;
-            FrmLoading.Show(thrd);
+            LoadRecords(LoadTakeRecord);
         }
 
         private void GetPayRecord()
         {
+            LoadRecords(LoadPayRecord);
+        }
+
+        /// <summary>
+        /// Empties the record list and runs the loader on a thread behind the loading window.
+        /// </summary>
+        private void LoadRecords(ThreadStart load)
+        {
             detailLsv.DeleteAllRowItem();
-            Thread thrd = new Thread(LoadPayRecord);
+            Thread thrd = new Thread(load);
             thrd.IsBackground = true;
             FrmLoading.Show(thrd);
         }

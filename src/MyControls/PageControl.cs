@@ -42,10 +42,7 @@ namespace CardPlatClient.MyControls
         /// </summary>
         public void Initial()
         {
-            if (DelLoadDataByPage != null)
-            {
-                DelLoadDataByPage(currentPage);
-            }
+            LoadPage(currentPage);
         }
 
         private void RefreshPage()
