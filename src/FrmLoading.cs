@@ -15,6 +15,10 @@ namespace CardPlatClient
         private Thread workThread;
         private volatile bool closeRequested;
 
+        //-- 显示加载窗口的线程，及其 ShowDialog 结束的信号
+        private Thread showThread;
+        private readonly ManualResetEvent dialogEnded = new ManualResetEvent(false);
+
         public FrmLoading()
         {
             InitializeComponent();
@@ -28,6 +32,7 @@ namespace CardPlatClient
         {
             FrmLoading frm = new FrmLoading();
             frm.workThread = thread;
+            frm.showThread = Thread.CurrentThread;
             lock (lockObj)
             {
                 openForms.Add(frm);
@@ -43,12 +48,13 @@ namespace CardPlatClient
                 {
                     openForms.Remove(frm);
                 }
+                frm.dialogEnded.Set();
                 frm.Dispose();
             }
         }
 
         /// <summary>
-        /// 关闭加载窗口，可在任意线程调用
+        /// 关闭加载窗口，可在任意线程调用；在其他线程调用时，等到窗口的 ShowDialog 结束（最多几秒）才返回
         /// </summary>
         public static void Kill(Form owner)
         {
@@ -72,6 +78,11 @@ namespace CardPlatClient
                 if (frm.IsHandleCreated && !frm.IsDisposed)
                 {
                     frm.BeginInvoke(new MethodInvoker(frm.CloseLoading));
+                }
+                // Until ShowDialog returns, every other form is disabled and ignores Close().
+                if (Thread.CurrentThread != frm.showThread)
+                {
+                    frm.dialogEnded.WaitOne(5000);
                 }
             }
             catch

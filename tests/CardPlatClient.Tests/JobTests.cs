@@ -6,6 +6,7 @@ using System.Text;
 using System.Windows.Forms;
 using CardPlatClient;
 using CardPlatClient.Data;
+using CardPlatClient.Helper;
 using CardPlatClient.Model;
 using Xunit;
 
@@ -63,6 +64,20 @@ public class Jobs : Srv
         Assert.Equal(false, T.QueryAutoCheckItemState().ExtraInfo);
         Assert.True(T.UpdateAutoCheckItemState("1").IsOK);
         Assert.Equal(true, T.QueryAutoCheckItemState().ExtraInfo);
+    }
+
+    [Fact]
+    public void J05_ConfirmSavesTheTickedProjectsAndClosesTheWindow()
+    {
+        using (FrmCardItemSet f = new FrmCardItemSet())
+        {
+            f.Show();
+            Until(() => ((ListViewLib)Get(f, "lsvRecSend")).ItemCount == 2, "project lists loaded");
+            ((ListViewLib)Get(f, "lsvRec")).SetRowChecked(2, true);
+            ((Button)Get(f, "btnConfirm")).PerformClick();
+            Until(() => f.IsDisposed, "project settings window closed", 10);
+        }
+        Assert.Equal("1001,1002,1003,2001,3001", Db(d => string.Join(",", d.Projects.Where(p => p.Checked).Select(p => p.Id))));
     }
 
     List<ExclusivityModel> Mine() { ActionResult r = T.QueryMyExclusivity(); Assert.True(r.IsOK, r.Message); return (List<ExclusivityModel>)r.ExtraInfo; }
