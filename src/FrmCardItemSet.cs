@@ -421,7 +421,7 @@ namespace CardPlatClient
                                 List<ListViewItem> list = new List<ListViewItem>();
                                 for (int i = 0; i < smsItemResult.Count; i++)
                                 {
-                                    ListViewItem item = new ListViewItem(new string[] { smsItemResult[i].ProId, smsItemResult[i].ProName, smsItemResult[i].RecvPrice, "接收短信平台" });
+                                    ListViewItem item = new ListViewItem(new string[] { smsItemResult[i].ProId, smsItemResult[i].ProName, smsItemResult[i].SendPrice, "接收短信平台" });
                                     item.Checked = true;
                                     list.Add(item);
                                 }

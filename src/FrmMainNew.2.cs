@@ -165,8 +165,8 @@ namespace CardPlatClient
             {
                 if (MessageBox.Show("确认退出？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    // FormClosing always cancels, so quitting uses Environment.Exit, which ends
-                    // the process without closing the form.
+                    // FormClosing cancels the user's close, so quitting uses Environment.Exit,
+                    // which ends the process without closing the form.
                     Environment.Exit(0);
                 }
             }
@@ -179,11 +179,14 @@ namespace CardPlatClient
         {
             try
             {
+                // Windows logoff or shutdown closes the window; other close requests hide it.
+                if (e.CloseReason == CloseReason.WindowsShutDown)
+                    return;
                 WindowState = FormWindowState.Minimized;
                 notifyIcon1.Visible = true;
                 this.Hide();
-                // Every close request is cancelled, whatever its CloseReason, and turned into
-                // hiding to the tray. The process ends only through the tray exit item.
+                // Every other close request is cancelled and turned into hiding to the tray.
+                // The process ends only through the tray exit item.
                 e.Cancel = true;
             }
             catch (Exception)

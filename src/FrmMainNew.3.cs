@@ -173,8 +173,8 @@ namespace CardPlatClient
 						if (flag)
 						{
 							// Multiline lets $ match at each line end. Only a run of 8 to 12
-							// digits that ends a line is taken.
-							Regex regex = new Regex(@"(\d{8,12}$)", RegexOptions.Multiline);
+							// digits that ends a line, before an optional \r, is taken.
+							Regex regex = new Regex(@"(\d{8,12})\r?$", RegexOptions.Multiline);
 							MatchCollection matches = regex.Matches(phones);
 							bool flag2 = matches != null && matches.Count != 0;
 							if (flag2)
@@ -544,15 +544,24 @@ namespace CardPlatClient
 				for (int i = 0; i < array.Length; i++)
 				{
 					string empty = string.Empty;
-					string phoneInfo = this.getPhoneInfo(taskLib, "phone/addNew", array[i], out empty);
-					bool flag = !string.IsNullOrEmpty(empty);
-					if (flag)
+					// A failed lookup leaves the bare number, so the rest of the batch is still
+					// uploaded.
+					string phoneInfo = array[i];
+					try
 					{
-						bool flag2 = this.itemList.ContainsKey(array[i]);
-						if (flag2)
+						phoneInfo = this.getPhoneInfo(taskLib, "phone/addNew", array[i], out empty);
+						bool flag = !string.IsNullOrEmpty(empty);
+						if (flag)
 						{
-							this.phontLsv.UpdateListViewItem(6, empty, this.itemList[array[i]].LsvItem);
+							bool flag2 = this.itemList.ContainsKey(array[i]);
+							if (flag2)
+							{
+								this.phontLsv.UpdateListViewItem(6, empty, this.itemList[array[i]].LsvItem);
+							}
 						}
+					}
+					catch (Exception)
+					{
 					}
 					// Numbers are joined with '-'. A request is sent every 200 numbers and once
 					// more at the last element; an empty array sends nothing.
@@ -702,8 +711,11 @@ namespace CardPlatClient
 				bool flag = this.itemList.ContainsKey(array[0]);
 				if (flag)
 				{
-					this.itemList[array[0]].Num++;
-					this.phontLsv.UpdateListViewItem(3, this.itemList[array[0]].Num.ToString(), this.itemList[array[0]].LsvItem);
+					lock (this.itemList[array[0]])
+					{
+						this.itemList[array[0]].Num++;
+						this.phontLsv.UpdateListViewItem(3, this.itemList[array[0]].Num.ToString(), this.itemList[array[0]].LsvItem);
+					}
 				}
 			}
 			catch (Exception)

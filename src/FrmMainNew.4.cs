@@ -304,9 +304,9 @@ namespace CardPlatClient
                     if (chkBusiState.Checked)
                         dockingData += listViewMyDocking.SelectedItems[k].SubItems[6].Text + "******";
 
-                    // Trim removes spaces only, so each line keeps its trailing "******". With
-                    // code and name ticked, a row becomes "C01******Card A******".
-                    sb.Append(dockingData.Trim(new char[] { ' ' }));
+                    // Trim removes the trailing "******". With code and name ticked, a row becomes
+                    // "C01******Card A".
+                    sb.Append(dockingData.Trim(new char[] { ' ', '*' }));
                     sb.Append("\r\n");
                 }
                 sb.Append("");

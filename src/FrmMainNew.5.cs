@@ -172,8 +172,11 @@ namespace CardPlatClient
                     ActionResult result = lib.GetSummary();
                     if (result.IsOK)
                     {
-                        tslBalance.Text = "余额：" + Cache.User.Balance;
-                        lblBalance.Text = Cache.User.Balance;
+                        this.Invoke((MethodInvoker)delegate
+                        {
+                            tslBalance.Text = "余额：" + Cache.User.Balance;
+                            lblBalance.Text = Cache.User.Balance;
+                        });
                     }
 
                 }

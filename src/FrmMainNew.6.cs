@@ -23,8 +23,8 @@ namespace CardPlatClient
                 {
                     TaskLib libTask = new TaskLib();
                     // An IsOK result is expected to carry a List<ExclusivityBusinessModel> in
-                    // ExtraInfo. A different type makes the cast throw, the catch absorbs it, and
-                    // the panel is left as it was.
+                    // ExtraInfo. A different type makes the cast throw, and the catch hides the
+                    // panel as a failed query does.
                     ActionResult result = libTask.QueryExclusivityInviteCode(dockingCode);
                     if (result.IsOK)
                     {
@@ -77,6 +77,7 @@ namespace CardPlatClient
                 }
                 catch
                 {
+                    PanelHelper.SetVisible(panelUserDocking, false);
                 }
             }
             finally
@@ -101,6 +102,7 @@ namespace CardPlatClient
                 }
                 catch
                 {
+                    PanelHelper.SetVisible(panelUserDocking, false);
                 }
             }
             finally

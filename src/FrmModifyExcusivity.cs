@@ -27,9 +27,11 @@ namespace CardPlatClient
             InitializeComponent();
             this.dockingCode = dockcode;
             // On a parse failure, including null or empty input, TryParse leaves the baseline at
-            // 0, so later comparisons treat that price as 0.
+            // 0, so later comparisons treat that price as 0. The boxes start at the baselines.
             double.TryParse(bRecPrice, out busiRecPrice);
             double.TryParse(bSendPrice, out busiSendPrice);
+            this.numpdRecPrice.Value = decimal.Parse(busiRecPrice.ToString("0.00"));
+            this.numpdSendPrice.Value = decimal.Parse(busiSendPrice.ToString("0.00"));
             projectType = proType;
             
             this.Text = dockcode + "-" + "修改密价";
@@ -155,9 +157,8 @@ namespace CardPlatClient
                             }
 
 
-                            MessageBox.Show("修改密价成功，请等待服务器修改状态。\r\n您可以在1分钟后进入密价→密价管理查看。","calnodex",MessageBoxButtons.OKCancel,MessageBoxIcon.Information);
-                            // Setting DialogResult closes the modal dialog with OK, whichever
-                            // button the message box above returned.
+                            MessageBox.Show("修改密价成功，请等待服务器修改状态。\r\n您可以在1分钟后进入密价→密价管理查看。","calnodex",MessageBoxButtons.OK,MessageBoxIcon.Information);
+                            // Setting DialogResult closes the modal dialog with OK.
                             this.DialogResult = System.Windows.Forms.DialogResult.OK;
                         }
                         else

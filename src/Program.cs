@@ -33,10 +33,10 @@ namespace CardPlatClient
                     if (result.IsOK)
                     {
                         string newVersion = result.ExtraInfo.ToString();
-                        string curVersion = string.Join("₪", Application.ProductVersion.Split('.'), 0, 2);
-                        // string.Compare orders the versions as text; the dialog only appears when
-                        // the server value sorts after the current one.
-                        if (string.Compare(newVersion, curVersion) > 0 && DialogResult.Yes == MessageBox.Show("发现新版本，是否更新使用新版本？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
+                        string curVersion = string.Join(".", Application.ProductVersion.Split('.'), 0, 2);
+                        // The versions are compared by number; the dialog only appears when the
+                        // server value is newer than the current one.
+                        if (Version.TryParse(newVersion, out Version version) && version > new Version(curVersion) && DialogResult.Yes == MessageBox.Show("发现新版本，是否更新使用新版本？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                         {
                             FrmUpdate frmUpdate = new FrmUpdate(result.ExtraInfo2.ToString());
                             frmUpdate.ShowDialog();

@@ -74,10 +74,11 @@ namespace CardPlatClient.Helper
                                         }
                                         else if (this.dataGridView.Columns[i].CellType == typeof(DataGridViewComboBoxCell))
                                         {
-                                            // Comma-separated text becomes an array, e.g. "a,b"
-                                            // gives {"a","b"}.
-                                            this.dataGridView.Rows[newRowIndex].Cells[i]
-                                                = new DataGridViewComboBoxCell { Value = data[i].Split(',') };
+                                            // Comma-separated text becomes the choices, e.g. "a,b"
+                                            // gives the items "a" and "b".
+                                            DataGridViewComboBoxCell comboBoxCell = new DataGridViewComboBoxCell();
+                                            comboBoxCell.Items.AddRange(data[i].Split(','));
+                                            this.dataGridView.Rows[newRowIndex].Cells[i] = comboBoxCell;
                                         }
                                     }
                                     return this.dataGridView.Rows[newRowIndex];

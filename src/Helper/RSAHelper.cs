@@ -53,7 +53,7 @@ namespace CardPlatClient.Helper
             try
             {
                 
-                RSACryptoServiceProvider rsaProvider = new RSACryptoServiceProvider();
+                RSACryptoServiceProvider rsaProvider = new RSACryptoServiceProvider(2048);
                 // The private XML also carries the public parameters.
                 PrivateKey = rsaProvider.ToXmlString(true);
                 PublicKey = rsaProvider.ToXmlString(false);
@@ -123,7 +123,7 @@ namespace CardPlatClient.Helper
             byte[] DataToEncrypt = encoding.GetBytes(data);
             // This is a single block, so the data must fit in KeySize / 8 - 11 bytes or Encrypt
             // throws.
-            RSACryptoServiceProvider rsaProvider = new RSACryptoServiceProvider(new CspParameters());
+            RSACryptoServiceProvider rsaProvider = new RSACryptoServiceProvider(new CspParameters { Flags = CspProviderFlags.UseDefaultKeyContainer });
             byte[] output = rsaProvider.Encrypt(DataToEncrypt, false);
             string result = Convert.ToBase64String(output);
             return result;
@@ -184,7 +184,7 @@ namespace CardPlatClient.Helper
         {
             try
             {
-                RSACryptoServiceProvider rsaProvider = new RSACryptoServiceProvider(new CspParameters());
+                RSACryptoServiceProvider rsaProvider = new RSACryptoServiceProvider(new CspParameters { Flags = CspProviderFlags.UseDefaultKeyContainer });
                 byte[] output = rsaProvider.Decrypt(Convert.FromBase64String(data), false);
                 string result = encoding.GetString(output);
                 return result;

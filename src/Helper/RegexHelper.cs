@@ -37,7 +37,7 @@ namespace CardPlatClient.Helper
             // Groups[0] is the whole match. Named groups are numbered after the unnamed ones, so a
             // named group is easier to reach through GetSingleMatch. Null is returned when nothing
             // matches.
-            string val = (m.Success) ? ((m.Groups.Count < index) ? null : m.Groups[index].Value) : null;
+            string val = (m.Success) ? ((m.Groups.Count <= index) ? null : m.Groups[index].Value) : null;
             return val;
         }
 

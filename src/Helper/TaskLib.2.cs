@@ -48,11 +48,16 @@ namespace CardPlatClient.Helper
             }
             try
             {
-                // This check runs on the raw response, before Decompress, and the retry here does
-                // not count toward errcount.
+                // This check runs on the raw response, before Decompress, and the retry here
+                // counts toward errcount too.
                 if (httpResult.Html.Contains("发生异常"))
                 {
-                    goto REPEAT;
+                    if (errcount < 2)
+                    {
+                        errcount++;
+                        goto REPEAT;
+                    }
+                    return new ActionResult(false, "网络连接错误");
                 }
                 string html = httpResult.Html;
 
@@ -243,7 +248,12 @@ namespace CardPlatClient.Helper
             {
                 if (httpResult.Html.Contains("发生异常"))
                 {
-                    goto REPEAT;
+                    if (errcount < 2)
+                    {
+                        errcount++;
+                        goto REPEAT;
+                    }
+                    return new ActionResult(false, "网络连接错误");
                 }
                 string html = httpResult.Html;
 

@@ -165,8 +165,7 @@ namespace CardPlatClient.Helper
         public  ActionResult CreateInvitor(string dockingCode,string invitedUserName, string money, string famoney)
         {
             // As in the price update, the signed string must list the posted fields in the same
-            // key order. Here no field is URL-encoded in the body, so signed and sent values are
-            // identical.
+            // key order. The invited user name is URL-encoded in the body and signed as typed.
             string sign = Sign(@"username=" + Cache.User.Name + "&" +
                             "token=" + Cache.User.Token + "&" +
                             @"dockingCode=" + dockingCode + "&" +
@@ -179,7 +178,7 @@ namespace CardPlatClient.Helper
                 Postdata = @"username=" + Cache.User.Name + "&" +
                             "token=" + Cache.User.Token + "&" +
                             @"dockingCode=" + dockingCode+"&"+
-                            "invitedUserName=" + invitedUserName + "&" +
+                            "invitedUserName=" + HttpUtility.UrlEncode(invitedUserName, System.Text.Encoding.UTF8) + "&" +
                              "money=" + money + "&" +
                              "faMoney=" + famoney + "&" +
                              "sign=" + sign,

@@ -221,7 +221,7 @@ namespace CardPlatClient.Helper
             {
                 URL = Config.Host + "api/ResetPassword.ashx",
                 Method = "POST",
-                Postdata = "Username=" + Cache.User.Name + "&Token=" + Cache.User.Token + "&passwd=" + oldPwd + "&newpasswd=" + newPwd + "&Sign=" + sign,
+                Postdata = "Username=" + Cache.User.Name + "&Token=" + Cache.User.Token + "&passwd=" + HttpUtility.UrlEncode(oldPwd, Encoding.UTF8) + "&newpasswd=" + HttpUtility.UrlEncode(newPwd, Encoding.UTF8) + "&Sign=" + sign,
                 Timeout = 5000
             };
             

@@ -19,7 +19,7 @@ namespace CardPlatClient.Helper
             {
                 URL = Config.Host + "Users/Login/",
                 Method = MethodType.POST,
-                Postdata = "name=" + name + "&pwd=" + pwd + "&sign=" + signStr,
+                Postdata = "name=" + name + "&pwd=" + HttpUtility.UrlEncode(pwd, System.Text.Encoding.UTF8) + "&sign=" + signStr,
                 Timeout = 2000
             };
             HttpResult result = http.GetHtml(item);
@@ -95,7 +95,7 @@ namespace CardPlatClient.Helper
             {
                 URL = Config.Host + "Users/Register/",
                 Method = MethodType.POST,
-                Postdata = "name=" + HttpUtility.UrlEncode(name, System.Text.Encoding.UTF8) + "&pwd=" + pwd + "&type=" + usertype + "&alipayname=" + HttpUtility.UrlEncode(alipayname, System.Text.Encoding.UTF8) + "&alipayaccount=" + alipayaccount + "&qq=" + qq + "&safeid=" + safeid + "&safeanswer=" + HttpUtility.UrlEncode(answer, System.Text.Encoding.UTF8) + "&mail=" + mail + "&sign=" + signStr,
+                Postdata = "name=" + HttpUtility.UrlEncode(name, System.Text.Encoding.UTF8) + "&pwd=" + HttpUtility.UrlEncode(pwd, System.Text.Encoding.UTF8) + "&type=" + usertype + "&alipayname=" + HttpUtility.UrlEncode(alipayname, System.Text.Encoding.UTF8) + "&alipayaccount=" + alipayaccount + "&qq=" + qq + "&safeid=" + safeid + "&safeanswer=" + HttpUtility.UrlEncode(answer, System.Text.Encoding.UTF8) + "&mail=" + mail + "&sign=" + signStr,
                 Timeout = 3000
             };
             HttpResult result = http.GetHtml(item);
@@ -145,7 +145,12 @@ namespace CardPlatClient.Helper
                     {
                         if (result.Html.Contains("get-info-file"))
                         {
-                            continue;
+                            if (i < 2)
+                            {
+                                i++;
+                                continue;
+                            }
+                            return new ActionResult(false, "后台服务器或网络异常！请稍后重试。");
                         }
 
                         string rshtml = result.Html;

@@ -18,7 +18,7 @@ public class Jobs : Srv
     {
         ActionResult r = T.GetAppUpdate();
         Assert.True(r.IsOK, r.Message);
-        Assert.Equal("1₪0", r.ExtraInfo);
+        Assert.Equal("1.0", r.ExtraInfo);
         string file = Path.Combine(Application.StartupPath, "CardPlatClient_update.txt");
         File.Delete(file);
         using (FrmUpdate f = new FrmUpdate(r.ExtraInfo2.ToString()))
@@ -35,10 +35,10 @@ public class Jobs : Srv
     public void J02_RegisterThenLogin()
     {
         List<ComboBoxItemModel> q = T.ReadSafeQuestionCollect();
-        ActionResult r = T.Register("仓库", "新商户01", "pw2024", "12345", "a@b.cn", q[1].Value.ToString(), "答案 1", "王五", "acc@pay.cn");
+        ActionResult r = T.Register("仓库", "新商户01", "pw&20+24=%", "12345", "a@b.cn", q[1].Value.ToString(), "答案 1", "王五", "acc@pay.cn");
         Assert.True(r.IsOK, r.Message);
         Assert.Contains(Db(d => d.Accounts), a => a.Name == "新商户01" && a.SafeId == "2" && a.SafeAnswer == "答案 1" && a.Type == "仓库");
-        Login("新商户01", "pw2024");
+        Login("新商户01", "pw&20+24=%");
         Assert.Equal("新商户01", Cache.User.Name);
         Assert.Equal("0", Cache.User.Balance);
         Assert.Equal("仓库", Cache.User.BusinessType);
@@ -80,6 +80,20 @@ public class Jobs : Srv
         Assert.Equal("1001,1002,1003,2001,3001", Db(d => string.Join(",", d.Projects.Where(p => p.Checked).Select(p => p.Id))));
     }
 
+    [Fact]
+    public void J05_CheckedOnlyFilterKeepsTheSendPrice()
+    {
+        using (FrmCardItemSet f = new FrmCardItemSet())
+        {
+            f.Show();
+            ListViewLib send = (ListViewLib)Get(f, "lsvSend");
+            Until(() => send.ItemCount == 2, "project lists loaded");
+            ((CheckBox)Get(f, "chkOnlyShowSendCheckItem")).Checked = true;
+            Until(() => send.ItemCount == 1, "checked-only list shown");
+            Assert.Equal("2001 0.30", send.ListData[0].Text + " " + send.ListData[0].SubItems[2].Text);
+        }
+    }
+
     List<ExclusivityModel> Mine() { ActionResult r = T.QueryMyExclusivity(); Assert.True(r.IsOK, r.Message); return (List<ExclusivityModel>)r.ExtraInfo; }
 
     [Fact]
@@ -87,6 +101,8 @@ public class Jobs : Srv
     {
         ExclusivityModel seed = Mine().Single();
         Assert.Equal(new[] { "1001-0001", "微信注册", "1.20", "1.50", "1.00", "0" }, new[] { seed.DockingCode, seed.ItemName, seed.RecvPrice, seed.BusinessRecvPrice, seed.BusinessSendPrice, seed.PublicType });
+        using (FrmModifyExcusivity m = new FrmModifyExcusivity(seed.DockingCode, seed.BusinessRecvPrice, seed.BusinessSendPrice, seed.ProjectType))
+            Assert.Equal(new[] { "1.50", "1.00" }, new[] { ((NumericUpDown)Get(m, "numpdRecPrice")).Value.ToString(), ((NumericUpDown)Get(m, "numpdSendPrice")).Value.ToString() });
 
         Assert.True(T.CreateExclusivity("1005", "2.50", "1.50").IsOK);
         ExclusivityModel made = Mine().Single(x => x.ProjectId == "1005");
@@ -183,9 +199,9 @@ public class Jobs : Srv
         Assert.Equal("用户本期余额(元)：900", Cache.User.Balance);
         Assert.Equal(3, ((List<TakeRecordModel>)T.GetTakeRecord().ExtraInfo).Count);
 
-        Assert.True(T.ModifyPwd("123456", "n3wPass").IsOK);
+        Assert.True(T.ModifyPwd("123456", "n3w&P+ss=%").IsOK);
         Assert.False(T.Login("test01", "123456").IsOK);
-        Login("test01", "n3wPass");
+        Login("test01", "n3w&P+ss=%");
     }
 
     [Fact]

@@ -8,6 +8,7 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using CardPlatClient;
 using CardPlatClient.Data;
+using CardPlatClient.Helper;
 using CardPlatClient.Model;
 using Xunit;
 
@@ -36,6 +37,57 @@ public class Rules : Srv
             (() => T.GetDetailRecord(1), "网络异常，请检查网络是否正常后再试一次"),
         };
         Assert.Equal(down.Select(x => "False " + x.msg), down.Select(x => { ActionResult a = x.call(); return a.IsOK + " " + a.Message; }));
+    }
+
+    [Fact]
+    public void ProjectListsGiveUpWhenTheServerKeepsReportingAnException()
+    {
+        HttpListener l = new HttpListener();
+        int port = FreePort();
+        l.Prefixes.Add("http://127.0.0.1:" + port + "/");
+        l.Start();
+        int calls = 0;
+        new Thread(() =>
+        {
+            try
+            {
+                while (true)
+                    using (HttpListenerResponse res = l.GetContext().Response)
+                    {
+                        Interlocked.Increment(ref calls);
+                        byte[] b = Encoding.UTF8.GetBytes("服务器发生异常 get-info-file");
+                        res.OutputStream.Write(b, 0, b.Length);
+                    }
+            }
+            catch { }
+        }) { IsBackground = true }.Start();
+        Config.Host = "http://127.0.0.1:" + port + "/";
+        try
+        {
+            var calls3 = new (Func<ActionResult> call, string msg)[]
+            {
+                (() => T.GetAllProjectList(), "网络连接错误"),
+                (() => T.GetAllCheckedProjectList("0"), "网络连接错误"),
+                (() => (ActionResult)Call(T, "GetProjectList", "1", "20", null), "后台服务器或网络异常！请稍后重试。"),
+            };
+            foreach (var x in calls3)
+            {
+                calls = 0;
+                var run = System.Threading.Tasks.Task.Run(x.call);
+                Assert.True(run.Wait(20000), x.msg);
+                Assert.Equal("False " + x.msg + " 3", run.Result.IsOK + " " + run.Result.Message + " " + calls);
+            }
+        }
+        finally { l.Stop(); }
+    }
+
+    [Fact]
+    public void RsaKeysHave2048BitsAndTheDefaultContainerDecryptsWhatItEncrypts()
+    {
+        RSAHelper rsa = new RSAHelper();
+        rsa.CreateKeys(out string priv, out string pub);
+        using (RSACryptoServiceProvider p = new RSACryptoServiceProvider()) { p.FromXmlString(priv); Assert.Equal(2048, p.KeySize); }
+        Assert.Equal("设置 abc", rsa.Decrypt(rsa.Encrypt("设置 abc")));
     }
 
     [Fact]
@@ -103,13 +155,13 @@ public class DeviceRules : Device
         Relay relay = new Relay(new Uri(Config.Host).Port);
         Config.Host = "http://127.0.0.1:" + relay.Port + "/";
         string[] nums = Enumerable.Range(0, 2500).Select(i => (13000000000L + i).ToString()).ToArray();
-        File.WriteAllText(PCon, string.Join("\n", nums) + "\ntel 13800000011\n13800000011\n1234567\n13800000012 x\n");
-        Until(() => Db(d => d.Phones.Count(p => p.User == "test01")) == 2501, "phones uploaded", 60);
+        File.WriteAllText(PCon, string.Join("\n", nums) + "\ntel 13800000011\n13800000011\n1234567\n13800000012 x\n13800000013\r\n");
+        Until(() => Db(d => d.Phones.Count(p => p.User == "test01")) == 2502, "phones uploaded", 60);
         Thread.Sleep(300);
-        Assert.Equal(nums.Concat(new[] { "13800000011" }).OrderBy(x => x), Db(d => d.Phones.Where(p => p.User == "test01").Select(p => p.Phone).OrderBy(x => x).ToList()));
+        Assert.Equal(nums.Concat(new[] { "13800000011", "13800000013" }).OrderBy(x => x), Db(d => d.Phones.Where(p => p.User == "test01").Select(p => p.Phone).OrderBy(x => x).ToList()));
         int[] batches;
         lock (relay.Sent) batches = Regex.Matches(relay.Sent.ToString(), "phoneCommData=([^&]*)").Cast<Match>().Select(m => WebUtility.UrlDecode(m.Groups[1].Value).Split('-').Length).ToArray();
-        Assert.Equal(2501, batches.Sum());
+        Assert.Equal(2502, batches.Sum());
         Assert.Equal(200, batches.Max());
     }
 
@@ -133,5 +185,22 @@ public class DeviceRules : Device
         File.WriteAllText(State, "5001,S\r\n5002,f\r\n");
         Until(() => Db(d => d.Tasks.All(t => t.Receipt != "")), "states reported");
         Assert.Equal("1 0", Db(d => d.Tasks[0].Receipt + " " + d.Tasks[1].Receipt));
+    }
+}
+
+public class GridRows
+{
+    [Fact]
+    public void ComboBoxTextBecomesTheCellsChoices()
+    {
+        using (System.Windows.Forms.Form f = new System.Windows.Forms.Form())
+        {
+            System.Windows.Forms.DataGridView g = new System.Windows.Forms.DataGridView();
+            g.Columns.Add(new System.Windows.Forms.DataGridViewComboBoxColumn());
+            f.Controls.Add(g);
+            f.Show();
+            System.Windows.Forms.DataGridViewRow row = new DataGridViewHelper(g).AddRow(new[] { "a,b" });
+            Assert.Equal(new object[] { "a", "b" }, ((System.Windows.Forms.DataGridViewComboBoxCell)row.Cells[0]).Items.Cast<object>());
+        }
     }
 }
