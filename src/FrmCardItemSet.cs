@@ -765,8 +765,10 @@ namespace CardPlatClient
 
         void btnCancel_Click(object sender, EventArgs e)
         {
-            // Setting DialogResult closes the form when it was opened with ShowDialog.
+            // Setting DialogResult closes the form only when it was opened with ShowDialog; the
+            // main window opens it with Show, so Close closes it.
             this.DialogResult = DialogResult.Cancel;
+            this.Close();
         }
     }
 }

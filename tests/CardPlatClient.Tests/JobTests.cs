@@ -81,6 +81,20 @@ public class Jobs : Srv
     }
 
     [Fact]
+    public void J05_CancelClosesTheWindowAndSavesNothing()
+    {
+        using (FrmCardItemSet f = new FrmCardItemSet())
+        {
+            f.Show();
+            Until(() => ((ListViewLib)Get(f, "lsvRecSend")).ItemCount == 2, "project lists loaded");
+            ((ListViewLib)Get(f, "lsvRec")).SetRowChecked(2, true);
+            ((Button)Get(f, "btnCancel")).PerformClick();
+            Until(() => f.IsDisposed, "project settings window closed", 10);
+        }
+        Assert.Equal("1001,1002,2001,3001", Db(d => string.Join(",", d.Projects.Where(p => p.Checked).Select(p => p.Id))));
+    }
+
+    [Fact]
     public void J05_CheckedOnlyFilterKeepsTheSendPrice()
     {
         using (FrmCardItemSet f = new FrmCardItemSet())
