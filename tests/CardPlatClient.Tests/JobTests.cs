@@ -66,32 +66,31 @@ public class Jobs : Srv
         Assert.Equal(true, T.QueryAutoCheckItemState().ExtraInfo);
     }
 
-    [Fact]
-    public void J05_ConfirmSavesTheTickedProjectsAndClosesTheWindow()
+    /// <summary>Opens 项目设置, ticks 1003, presses the button, waits for the window to close and
+    /// returns the server's ticked project IDs.</summary>
+    string Tick1003ThenPress(string button)
     {
         using (FrmCardItemSet f = new FrmCardItemSet())
         {
             f.Show();
             Until(() => ((ListViewLib)Get(f, "lsvRecSend")).ItemCount == 2, "project lists loaded");
             ((ListViewLib)Get(f, "lsvRec")).SetRowChecked(2, true);
-            ((Button)Get(f, "btnConfirm")).PerformClick();
+            ((Button)Get(f, button)).PerformClick();
             Until(() => f.IsDisposed, "project settings window closed", 10);
         }
-        Assert.Equal("1001,1002,1003,2001,3001", Db(d => string.Join(",", d.Projects.Where(p => p.Checked).Select(p => p.Id))));
+        return Db(d => string.Join(",", d.Projects.Where(p => p.Checked).Select(p => p.Id)));
+    }
+
+    [Fact]
+    public void J05_ConfirmSavesTheTickedProjectsAndClosesTheWindow()
+    {
+        Assert.Equal("1001,1002,1003,2001,3001", Tick1003ThenPress("btnConfirm"));
     }
 
     [Fact]
     public void J05_CancelClosesTheWindowAndSavesNothing()
     {
-        using (FrmCardItemSet f = new FrmCardItemSet())
-        {
-            f.Show();
-            Until(() => ((ListViewLib)Get(f, "lsvRecSend")).ItemCount == 2, "project lists loaded");
-            ((ListViewLib)Get(f, "lsvRec")).SetRowChecked(2, true);
-            ((Button)Get(f, "btnCancel")).PerformClick();
-            Until(() => f.IsDisposed, "project settings window closed", 10);
-        }
-        Assert.Equal("1001,1002,2001,3001", Db(d => string.Join(",", d.Projects.Where(p => p.Checked).Select(p => p.Id))));
+        Assert.Equal("1001,1002,2001,3001", Tick1003ThenPress("btnCancel"));
     }
 
     [Fact]
