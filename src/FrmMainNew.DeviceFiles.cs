@@ -5,7 +5,6 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using System.Security.AccessControl;
 using System.Text;
 using System.Threading;
@@ -20,7 +19,6 @@ namespace CardPlatClient
 {
 	public partial class FrmMainNew : Form
 	{
-		[MethodImpl(MethodImplOptions.NoInlining)]
         private DeviceType isExsitProcess(out int mHandle, out string filePath)
 		{
 			DeviceType deviceType = DeviceType.None;
@@ -104,7 +102,6 @@ namespace CardPlatClient
 		/// <param name="UserName">用户名</param>   
 		/// <param name="Rights">权限</param>   
 		/// <param name="AllowOrDeny">允许否认</param>   
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private bool SetFolderACL(string FolderPath, string UserName, FileSystemRights Rights, AccessControlType AllowOrDeny)
 		{
 			bool result = false;
@@ -130,7 +127,6 @@ namespace CardPlatClient
 		/// <param name="Inherits">集成方式</param>   
 		/// <param name="PropagateToChildren">是否向子对象传播</param>   
 		/// <param name="AddResetOrRemove">操作方式[添加,替换,删除]</param>   
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private bool SetFolderACL(string FolderPath, string UserName, FileSystemRights Rights, AccessControlType AllowOrDeny, InheritanceFlags Inherits, PropagationFlags PropagateToChildren, AccessControlModification AddResetOrRemove)
 		{
 			bool result = false;
@@ -150,7 +146,6 @@ namespace CardPlatClient
 			return result;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void PhoneFileMethod()
 		{
 			try
@@ -318,7 +313,6 @@ namespace CardPlatClient
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static Encoding GetType(FileStream fs)
 		{
 			Encoding result = Encoding.Default;
@@ -368,7 +362,6 @@ namespace CardPlatClient
 		/// <summary>  
 		/// 返回是否是非ANSI编码  
 		/// </summary>  
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static bool IsUTF8Bytes(byte[] data)
 		{
 			int num = 1;
@@ -422,7 +415,6 @@ namespace CardPlatClient
 		/// </summary>  
 		/// <param name="filepath">路径</param>  
 		/// <param name="context">内容</param>  
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void writeLocalFile(string filepath, string context)
 		{
 			while (true)
@@ -452,7 +444,6 @@ namespace CardPlatClient
 		/// <summary>
 		/// 读取设备文件的内容并清空该文件，文件不存在时返回空字符串
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private string readLocalFile(string filepath)
 		{
 			if (!File.Exists(filepath))
@@ -473,7 +464,6 @@ namespace CardPlatClient
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void Delay(int seconds)
 		{
 			Thread.Sleep(seconds * 1000);
@@ -482,7 +472,6 @@ namespace CardPlatClient
 		/// <summary>
 		/// 查询号码的省份、地区和运营商，返回上传用的号码信息；查不到时只返回号码
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private string getPhoneInfo(TaskLib taskLib, string script, string phone, out string info)
 		{
 			info = "";
@@ -504,7 +493,6 @@ namespace CardPlatClient
 			return phone + "," + province + "," + area + "," + operators;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void uploadPhone(object obj)
 		{
 			try
@@ -532,7 +520,6 @@ namespace CardPlatClient
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void uploadPhones(object obj)
 		{
 			try
@@ -596,7 +583,6 @@ namespace CardPlatClient
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void receiveSmsFileMethod()
 		{
 			try
@@ -699,7 +685,6 @@ namespace CardPlatClient
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void upload_ApiRecMsg(object obj)
 		{
 			try
@@ -723,7 +708,6 @@ namespace CardPlatClient
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void sendSmsFileMethod()
 		{
 			try
@@ -839,7 +823,6 @@ namespace CardPlatClient
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void upload_ApiSubmitSendState(object obj)
 		{
 			try

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using CardPlatClient.Helper;
 using CardPlatClient.Model;
 using System.Threading;
-using System.Runtime.CompilerServices;
 using System.Web.Script.Serialization;
 using System.IO;
 using System.Security.AccessControl;
@@ -19,7 +18,6 @@ namespace CardPlatClient
         /// <summary>
         /// 获取响应状态文件中的记录，并同步到服务器
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void sendSmsStateFileMethod()
         {
             try
@@ -76,7 +74,6 @@ namespace CardPlatClient
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void upload_ApiSendState(object obj)
         { 
             try
@@ -95,7 +92,6 @@ namespace CardPlatClient
         }
         #endregion
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnSetCardItem_Click(object sender, EventArgs e)
         {
              FrmCardItemSet frm = new FrmCardItemSet();
@@ -103,7 +99,6 @@ namespace CardPlatClient
         }
 
         //开始接码
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnStartWork_Click(object sender, EventArgs e)
         {
             areaCode = cmbAreaCode.Text;
@@ -137,7 +132,6 @@ namespace CardPlatClient
         }
 
         //停止接码
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnStopWork_Click(object sender, EventArgs e)
         {
             btnStopWork.Enabled = false;
@@ -146,7 +140,6 @@ namespace CardPlatClient
             FrmLoading.Show(thrd);
         }
          
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void WriteLog(string msg)
         {
             try
@@ -173,7 +166,6 @@ namespace CardPlatClient
             { }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void listViewMyDocking_SelectedIndexChanged(object sender, EventArgs e)
         {
             // This only hides the menu items on an empty selection. listViewMyDocking_MouseClick
@@ -189,7 +181,6 @@ namespace CardPlatClient
             }   
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void listViewDockingUser_SelectedIndexChanged(object sender, EventArgs e)
         {  
             int flag_Idx = 0;//取得是否允许接入所在的列
@@ -224,7 +215,6 @@ namespace CardPlatClient
         }
 
         //创建对接
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnCreateDocking_Click(object sender, EventArgs e)
         {
             FrmCreateDocking frmCreateDocking = new FrmCreateDocking();
@@ -234,7 +224,6 @@ namespace CardPlatClient
         }
 
         //删除对接
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnDelDocking_Click(object sender, EventArgs e)
         {
             if (listViewMyDocking.SelectedItems.Count == 0)
@@ -260,7 +249,6 @@ namespace CardPlatClient
         }
 
         //复制对接码
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnCopDockingCode_Click(object sender, EventArgs e)
         {
             try
@@ -323,21 +311,18 @@ namespace CardPlatClient
             }
         }
         //刷新我的对接
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnFresh_Click(object sender, EventArgs e)
         {
             GetMyDockingList();
         }
 
         //邀请对接
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnInviteElseCard_Click(object sender, EventArgs e)
         { 
             contextMenuInvite.Show(Cursor.Position);
         }
 
         //创建邀请对接
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void 创建邀请对接ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (listViewMyDocking.SelectedItems.Count == 0)
@@ -360,7 +345,6 @@ namespace CardPlatClient
         }
 
         //加入邀请对接
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void 加入邀请对接ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             FrmJoinInviteDocking frmJoinAgency = new FrmJoinInviteDocking();
@@ -368,7 +352,6 @@ namespace CardPlatClient
         }
 
         //查看对接用户列表 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void LoadDockingUserList(string dockingCode)
         {
             // The list is cleared on the UI thread before the worker starts. A null or empty
@@ -379,7 +362,6 @@ namespace CardPlatClient
             FrmLoading.Show(thread);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitialDockingUserList(int type)
         {
             try
@@ -424,7 +406,6 @@ namespace CardPlatClient
         }
 
         //退出对接
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private ActionResult DelDockingCode(string dockingCode, string safeQuestionId, string safeAnswer)
         {
             TaskLib taskLib = new TaskLib();
@@ -436,7 +417,6 @@ namespace CardPlatClient
         }
 
         //禁止/允许接入
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void 允许接入ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (listViewDockingUser.SelectedItems.Count == 0)
@@ -490,7 +470,6 @@ namespace CardPlatClient
         }
 
         //移除禁止
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnRemoveDockingUser_Click(object sender, EventArgs e)
         {
             try
@@ -521,7 +500,6 @@ namespace CardPlatClient
         }
 
         //移除商户
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private ActionResult RemoveInvitedBusiness(string dockingCode, string invitedUserName, string safeQuestionId, string safeAnswer)
         {
             TaskLib taskLib = new TaskLib();
@@ -531,7 +509,6 @@ namespace CardPlatClient
 
 
         //刷新用户列表
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnFreshDockingUser_Click(object sender, EventArgs e)
         {
             // The Tag stays null until a docking row has been left-clicked, so nothing loads
@@ -543,7 +520,6 @@ namespace CardPlatClient
         }
 
         //查看对接用户列表
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnShowUser_Click(object sender, EventArgs e)
         {
             if (listViewDockingUser.Tag == null)
@@ -555,7 +531,6 @@ namespace CardPlatClient
         }
 
         //查看对接用户列表
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ShowUserList(string dockingCode)
         {
             listViewDockingUser.Items.Clear();
@@ -565,7 +540,6 @@ namespace CardPlatClient
             FrmLoading.Show(thread);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void listViewMyDocking_MouseClick(object sender, MouseEventArgs e)
         {
             if (e.Button == System.Windows.Forms.MouseButtons.Right)
@@ -622,7 +596,6 @@ namespace CardPlatClient
         }
 
         //设置为公开对接
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void 设为公开对接ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (listViewMyDocking.SelectedItems.Count != 0)

@@ -9,7 +9,6 @@ namespace CardPlatClient
     using System.Drawing.Drawing2D;
     using System.IO.Ports;
     using System.Linq;
-    using System.Runtime.CompilerServices;
     using System.Text;
     using System.Threading;
     using System.Windows.Forms;
@@ -17,7 +16,6 @@ namespace CardPlatClient
     public partial class FrmMainNew : Form
     {
         #region 复制对接码
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void 复制对接码ToolStripMenuItem_Click_1(object sender, EventArgs e)
         {
             try
@@ -43,7 +41,6 @@ namespace CardPlatClient
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void 复制对接码ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             this.btnCopDockingCode_Click(sender, e);
@@ -51,7 +48,6 @@ namespace CardPlatClient
         #endregion
 
         #region 创建对接
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void 创建对接ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             this.btnCreateDocking_Click(sender, e);
@@ -59,7 +55,6 @@ namespace CardPlatClient
         #endregion
 
         #region 修改对接
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void 修改对接ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (this.listViewMyDocking.SelectedItems.Count == 0)
@@ -96,7 +91,6 @@ namespace CardPlatClient
         #endregion
 
         #region 删除对接
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void 删除对接ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             this.btnDelDocking_Click(sender, e);
@@ -104,7 +98,6 @@ namespace CardPlatClient
         #endregion
 
         #region 用户端显示
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void 用户端显示ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (this.listViewMyDocking.SelectedItems.Count != 0)
@@ -116,7 +109,6 @@ namespace CardPlatClient
         #endregion
 
         #region 刷新
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void 刷新ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             this.GetMyDockingList();
@@ -124,7 +116,6 @@ namespace CardPlatClient
         #endregion
 
         #region 更新设置
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnSaveSet_Click(object sender, EventArgs e)
         {
             try
@@ -155,7 +146,6 @@ namespace CardPlatClient
         #endregion
 
         #region 后台监视线程
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void MonitorBalance()
         {
             TaskLib lib = new TaskLib();
@@ -196,7 +186,6 @@ namespace CardPlatClient
         #endregion
 
         #region 获取我的对接列表
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void LoadMyDockingList()
         {
             try
@@ -307,7 +296,6 @@ namespace CardPlatClient
         #endregion
 
         #region 取款记录
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void LoadTakeRecord()
         {
             try
@@ -353,7 +341,6 @@ namespace CardPlatClient
         #endregion
 
         #region 充值记录
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void LoadPayRecord()
         {
             try
@@ -396,7 +383,6 @@ namespace CardPlatClient
         #endregion
 
         #region 收回线路
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void StopWork()
         {
             try
@@ -472,7 +458,6 @@ namespace CardPlatClient
             public FrmMainNew owner;
             public int page;
 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             public void Load()
             {
                 try
@@ -525,7 +510,6 @@ namespace CardPlatClient
             public FrmMainNew owner;
             public int page;
 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             public void Load()
             {
                 try
@@ -572,7 +556,6 @@ namespace CardPlatClient
         #endregion
 
         #region 修改密保
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ModifyMibao(string id, string answer, string newid, string newanswer)
         {
             new ModifyMibaoTask { owner = this, id = id, answer = answer, newid = newid, newanswer = newanswer }.Run();
@@ -586,7 +569,6 @@ namespace CardPlatClient
             public string newanswer;
             public FrmMainNew owner;
 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             public void Run()
             {
                 try
@@ -622,7 +604,6 @@ namespace CardPlatClient
 
         #region 手机监控
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static bool IsNotOwnFlashPhone(SendTaskModel x)
         {
             // Exact string comparison: only a ProjectType exactly equal to "自有闪速" is excluded, so
@@ -634,7 +615,6 @@ namespace CardPlatClient
 
         #region 闪速状态
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static bool IsNotOwnFlashState(SendTaskModel x)
         {
             // Same test as IsNotOwnFlashPhone, kept separate for the state check.

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using System.Text;
 using System.Threading;
 using System.Web.Script.Serialization;
@@ -13,7 +12,6 @@ namespace CardPlatClient
 {
     internal static class Program
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         [STAThread]
         private static void Main()
         {
@@ -59,7 +57,6 @@ namespace CardPlatClient
                 }
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static List<T> getlist<T>(object obj)
         {
             // A direct cast: null gives null, and any object that is not a List<T> throws.
@@ -69,7 +66,6 @@ namespace CardPlatClient
         /// <summary>
         /// Malformed JSON throws; nothing is caught here.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static List<T> Deserial<T>(string json)// 解析json成List
         {
             JavaScriptSerializer desertCarInfoS = new JavaScriptSerializer();
@@ -81,7 +77,6 @@ namespace CardPlatClient
         /// <summary>
         /// 从程序目录加载配置
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void LoadConfig()
         {
             try
@@ -124,7 +119,6 @@ namespace CardPlatClient
         /// <summary>
         /// 保存配置到程序目录
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void SaveConfig()
         {
             try

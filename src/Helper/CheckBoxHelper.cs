@@ -1,4 +1,3 @@
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 namespace CardPlatClient.Helper
@@ -10,7 +9,6 @@ namespace CardPlatClient.Helper
         /// </summary>
         /// <param name="chkbox"></param>
         /// <param name="isChecked">是否选中</param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void SetChecked(CheckBox chkbox, bool isChecked)
         {
             try

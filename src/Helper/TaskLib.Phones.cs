@@ -13,7 +13,6 @@ namespace CardPlatClient.Helper
         /// ActionResult carrying the server's "message", so callers get a result instead of an
         /// exception for network or server errors.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public ActionResult AgreeForbidUserExclusivity(String dockingCode, String myUserAccount, String type)
         {
             // The signed string lists the same fields in the same order as the body, without
@@ -76,7 +75,6 @@ namespace CardPlatClient.Helper
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public ActionResult QueryBusinessProjectCheckState()
         {
             // There are no parameters besides the credentials, so the signature covers only
@@ -128,7 +126,6 @@ namespace CardPlatClient.Helper
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public ActionResult UpdateBusinessProjectCheckState(String state)
         {
             // The state value is signed and sent exactly as given, with no encoding or validation
@@ -178,7 +175,6 @@ namespace CardPlatClient.Helper
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public ActionResult AddPhone(String phone_Type, String passagewayNO, String areaCode, String phoneCommData)
         {
             // The signature uses the raw areaCode and phoneCommData, while the body sends both
@@ -231,7 +227,6 @@ namespace CardPlatClient.Helper
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public ActionResult DeletePhone(String phone)
         {
             // phone goes into both the signature and the body without encoding, so the two strings
@@ -282,7 +277,6 @@ namespace CardPlatClient.Helper
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public ActionResult DeleteAllPhone(String passagewayNO)
         {
             // All phones are removed under a single passagewayNO. The count removed is not read
@@ -333,7 +327,6 @@ namespace CardPlatClient.Helper
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public ActionResult FreshPhoneTime(String passagewayNO)
         {
             // This is signed and sent the same way as DeleteAllPhone, but with a 10000 timeout and

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
 using CardPlatClient.Model;
-using System.Runtime.CompilerServices;
 
 namespace CardPlatClient.Helper
 {
@@ -14,7 +13,6 @@ namespace CardPlatClient.Helper
         /// "2" in that order. Records with any other type are dropped. A response with no matching
         /// record still succeeds, with three empty lists.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private ActionResult GetProjectListEx()
         {
             // The signed text repeats the query parameters in the same order as the URL, without
@@ -122,7 +120,6 @@ namespace CardPlatClient.Helper
         /// <summary>
         /// Uses the compressed full-list parser, not the paged JSON one.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public ActionResult GetAllCheckedProjectList(string proType)
         {
             ActionResult actionResult = GetCheckedProjectListEx(proType);
@@ -134,7 +131,6 @@ namespace CardPlatClient.Helper
         /// Paged variant. The signed text and the query both carry page and dataNum in the same
         /// order.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private ActionResult GetCheckedProjectList(string proType, string pageNum, string dataNum, out string totalPageNum)
         {
             // The out value must be set on every path, including the early network-error return,
@@ -218,7 +214,6 @@ namespace CardPlatClient.Helper
         /// Parses the same record layout as GetProjectListEx but returns one list, holding only
         /// items whose type equals proType.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private ActionResult GetCheckedProjectListEx(string proType)
         {
             string sSign = Sign("token" + CardPlatClient.Data.Cache.User.Name + "&token=" + CardPlatClient.Data.Cache.User.Token);
@@ -300,7 +295,6 @@ namespace CardPlatClient.Helper
         /// text matches the body minus the sign field. On failure the server's "msg" is returned as
         /// the message.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public ActionResult CheckOrUnCheckItemList(string projectIdS)
         {
             string sSign = Sign("token" + CardPlatClient.Data.Cache.User.Name + "&token=" + CardPlatClient.Data.Cache.User.Token + "&projectids=" + projectIdS);
@@ -346,7 +340,6 @@ namespace CardPlatClient.Helper
         }
 
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public ActionResult QueryAutoCheckItemState()
         {
             string sSign = Sign("token" + CardPlatClient.Data.Cache.User.Name + "&token=" + CardPlatClient.Data.Cache.User.Token);
@@ -394,7 +387,6 @@ namespace CardPlatClient.Helper
         /// <summary>
         /// state is signed and posted exactly as passed, with no check of its value.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public ActionResult UpdateAutoCheckItemState(string state)
         {
             string sSign = Sign("token" + CardPlatClient.Data.Cache.User.Name + "&token=" + CardPlatClient.Data.Cache.User.Token + "&state=" + state);

@@ -11,7 +11,6 @@ namespace CardPlatClient.Helper
 {
     partial class TaskLib
     {
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public ActionResult Login(string name, string pwd)
         {
             string signStr = this.Sign("name=" + name + "&pwd=" + pwd);
@@ -53,7 +52,6 @@ namespace CardPlatClient.Helper
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public List<ComboBoxItemModel> ReadSafeQuestionCollect()
         {
             HttpItem item = new HttpItem()
@@ -87,7 +85,6 @@ namespace CardPlatClient.Helper
             return list;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public ActionResult Register(string usertype, string name, string pwd, string qq, string mail, string safeid, string answer, string alipayname, string alipayaccount)
         {
             string signStr = this.Sign("name=" + name + "&pwd=" + pwd + "&type=" + usertype + "&alipayname=" + alipayname + "&alipayaccount=" + alipayaccount + "&qq=" + qq + "&safeid=" + safeid + "&safeanswer=" + answer + "&mail=" + mail);
@@ -108,13 +105,11 @@ namespace CardPlatClient.Helper
             return new ActionResult(true, msg);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public ActionResult GetAllProjectList()
         {
             return GetProjectListEx();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private ActionResult GetProjectList(string pageNum, string dataNum, out string totalPageNum)
         {
             totalPageNum = "0";
@@ -249,7 +244,6 @@ namespace CardPlatClient.Helper
         /// </summary>
         /// <param name="compressedString">要解压的字符</param>
         /// <returns>返回解压后的字符</returns>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public string Decompress(string compressedString)
         {
             try
