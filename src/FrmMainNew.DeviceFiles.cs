@@ -33,8 +33,7 @@ namespace CardPlatClient
 				// several device programs are running. mHandle is 0 when the process has no main
 				// window.
 				processesByName = Process.GetProcessesByName("DingMoKa_Server");
-				bool flag = processesByName != null && processesByName.Length != 0;
-				if (flag)
+				if (processesByName != null && processesByName.Length != 0)
 				{
 					process = processesByName[0];
 					deviceType = DeviceType.DingMoka;
@@ -47,8 +46,7 @@ namespace CardPlatClient
 				else
 				{
 					processesByName = Process.GetProcessesByName("Coolkafx");
-					bool flag2 = processesByName != null && processesByName.Length != 0;
-					if (flag2)
+					if (processesByName != null && processesByName.Length != 0)
 					{
 						process = processesByName[0];
 						deviceType = DeviceType.Coolka;
@@ -59,8 +57,7 @@ namespace CardPlatClient
 					else
 					{
 						processesByName = Process.GetProcessesByName("xishuashua-server");
-						bool flag3 = processesByName != null && processesByName.Length != 0;
-						if (flag3)
+						if (processesByName != null && processesByName.Length != 0)
 						{
 							process = processesByName[0];
 							deviceType = DeviceType.Xishuashua;
@@ -71,8 +68,7 @@ namespace CardPlatClient
 						else
 						{
 							processesByName = Process.GetProcessesByName("CK ShortMessage Server");
-							bool flag4 = processesByName != null && processesByName.Length != 0;
-							if (flag4)
+							if (processesByName != null && processesByName.Length != 0)
 							{
 								process = processesByName[0];
 								deviceType = DeviceType.NewCoolka;
@@ -157,41 +153,37 @@ namespace CardPlatClient
 				{
 					try
 					{
-						bool isStop = IsStop;
-						if (isStop)
+						if (IsStop)
 						{
 							return;
 						}
 
 						string phones = readLocalFile(Environment.CurrentDirectory + "\\etc/" + "p.con");
-						bool flag = !string.IsNullOrEmpty(phones);
-						if (flag)
+						if (!string.IsNullOrEmpty(phones))
 						{
 							// Multiline lets $ match at each line end. Only a run of 8 to 12
 							// digits that ends a line, before an optional \r, is taken.
 							Regex regex = new Regex(@"(\d{8,12})\r?$", RegexOptions.Multiline);
 							MatchCollection matches = regex.Matches(phones);
-							bool flag2 = matches != null && matches.Count != 0;
-							if (flag2)
+							if (matches != null && matches.Count != 0)
 							{
 								WriteLog("正在解析手机号,共解析到号码:" + matches.Count + "个。");
 
-								List<string> list = new List<string>();
-								List<ListViewItem> list2 = new List<ListViewItem>();
+								List<string> newPhones = new List<string>();
+								List<ListViewItem> newItems = new List<ListViewItem>();
 								for (int i = 0; i < matches.Count; i++)
 								{
-									string value = matches[i].Groups[1].Value.ToString();
+									string phone = matches[i].Groups[1].Value;
 									// itemList is filled inside this loop, so a number repeated in
 									// the same file, or one seen on an earlier pass, is added only
 									// once.
-									bool flag3 = !this.itemList.ContainsKey(value);
-									if (flag3)
+									if (!this.itemList.ContainsKey(phone))
 									{
 										ListViewItem listViewItem = new ListViewItem(new string[]
 										{
-											(this.phontLsv.ItemCount + list2.Count + 1).ToString(),
+											(this.phontLsv.ItemCount + newItems.Count + 1).ToString(),
 											"",
-											value,
+											phone,
 											"0",
 											"",
 											DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"),
@@ -199,81 +191,69 @@ namespace CardPlatClient
 										});
 										// Row is the zero-based index the item will have once the
 										// batch is appended.
-										int itemCount = this.phontLsv.ItemCount + list2.Count;
-										list2.Add(listViewItem);
-										list.Add(value);
-										this.itemList.Add(value, new ComModel
+										int row = this.phontLsv.ItemCount + newItems.Count;
+										newItems.Add(listViewItem);
+										newPhones.Add(phone);
+										this.itemList.Add(phone, new ComModel
 										{
 											LsvItem = listViewItem,
 											Num = 0,
-											Row = itemCount
+											Row = row
 										});
 									}
 								}
-								this.phontLsv.AddRowCollection(list2);
-								list2.Clear();
-								bool flag4 = list.Count > 0;
-								if (flag4)
+								this.phontLsv.AddRowCollection(newItems);
+								newItems.Clear();
+								if (newPhones.Count > 0)
 								{
-									int num;
+									int batchCount;
 									// Batches are ceil(count / 200) but never more than pool.max.
 									// For 401 numbers that gives 3 batches; each non-final batch
 									// takes 401 / 3 = 133 and the final one takes the remaining
 									// 135.
-									if (list.Count % 200 != 0)
+									if (newPhones.Count % 200 != 0)
 									{
-										num = list.Count / 200 + 1;
+										batchCount = newPhones.Count / 200 + 1;
 									}
 									else
 									{
-										num = list.Count / 200;
+										batchCount = newPhones.Count / 200;
 									}
-									int num2 = num;
-									int num3;
-									if (num2 <= this.pool.max)
+									if (batchCount > this.pool.max)
 									{
-										num3 = num2;
+										batchCount = this.pool.max;
 									}
-									else
+									int batchSize = newPhones.Count / batchCount;
+									for (int j = 0; j <= batchCount - 1; j++)
 									{
-										num3 = this.pool.max;
-									}
-									int num4 = num3;
-									int num5 = list.Count / num4;
-									for (int j = 0; j <= num4 - 1; j++)
-									{
-										bool flag5 = list.Count == 0;
-										if (flag5)
+										if (newPhones.Count == 0)
 										{
 											break;
 										}
-										List<string> list3 = new List<string>();
-										bool flag6 = j != num4 - 1;
-										if (flag6)
+										List<string> batch = new List<string>();
+										if (j != batchCount - 1)
 										{
-											for (int k = 0; k < num5; k++)
+											for (int k = 0; k < batchSize; k++)
 											{
-												bool flag7 = list.Count == 0;
-												if (flag7)
+												if (newPhones.Count == 0)
 												{
 													break;
 												}
-												list3.Add(list[0]);
-												list.RemoveAt(0);
+												batch.Add(newPhones[0]);
+												newPhones.RemoveAt(0);
 											}
 										}
 										else
 										{
 											// The last batch takes everything left, so integer
 											// division never drops numbers.
-											list3 = list;
+											batch = newPhones;
 										}
-										bool flag8 = list3.Count == 0;
-										if (flag8)
+										if (batch.Count == 0)
 										{
 											break;
 										}
-										this.pool.AddTaskItem(new WaitCallback(this.uploadPhones), list3.ToArray());
+										this.pool.AddTaskItem(this.uploadPhones, batch.ToArray());
 									}
 								}
 							}
@@ -321,35 +301,30 @@ namespace CardPlatClient
 			// is read.
 			int.TryParse(fs.Length.ToString(), out int count);
 			byte[] bytes = binaryReader.ReadBytes(count);
-			bool flag;
+			bool isUtf8;
 			// An empty file counts as UTF-8 because IsUTF8Bytes returns true for no bytes. A
 			// non-UTF-8 file shorter than three bytes makes the indexing below throw.
 			if (!FrmMainNew.IsUTF8Bytes(bytes))
 			{
-				flag = (bytes[0] == 239 && bytes[1] == 187 && bytes[2] == 191);
+				isUtf8 = (bytes[0] == 239 && bytes[1] == 187 && bytes[2] == 191);
 			}
 			else
 			{
-				flag = true;
+				isUtf8 = true;
 			}
-			bool flag2 = flag;
-			if (flag2)
+			if (isUtf8)
 			{
 				result = Encoding.UTF8;
 			}
 			else
 			{
-				flag = (bytes[0] == 254 && bytes[1] == 255 && bytes[2] == 0);
-				bool flag3 = flag;
-				if (flag3)
+				if (bytes[0] == 254 && bytes[1] == 255 && bytes[2] == 0)
 				{
 					result = Encoding.BigEndianUnicode;
 				}
 				else
 				{
-					flag = (bytes[0] == byte.MaxValue && bytes[1] == 254 && bytes[2] == 65);
-					bool flag4 = flag;
-					if (flag4)
+					if (bytes[0] == byte.MaxValue && bytes[1] == 254 && bytes[2] == 65)
 					{
 						result = Encoding.Unicode;
 					}
@@ -364,27 +339,24 @@ namespace CardPlatClient
 		/// </summary>  
 		private static bool IsUTF8Bytes(byte[] data)
 		{
-			int num = 1;
+			int charByteCount = 1;
 			for (int i = 0; i < data.Length; i++)
 			{
 				byte b = data[i];
-				bool flag = num == 1;
-				if (flag)
+				if (charByteCount == 1)
 				{
-					bool flag2 = b >= 128;
-					if (flag2)
+					if (b >= 128)
 					{
-						// Counts the leading 1 bits of a lead byte. For 0xE4 (11100100), num goes
-						// to 3, so two continuation bytes must follow. Each continuation byte then
-						// lowers num back towards 1.
+						// Counts the leading 1 bits of a lead byte. For 0xE4 (11100100), charByteCount
+						// goes to 3, so two continuation bytes must follow. Each continuation byte then
+						// lowers charByteCount back towards 1.
 						while ((((b = (byte)(b << 1)) & 128) == 128))
 						{
-							num++;
+							charByteCount++;
 						}
-						// A byte of the form 10xxxxxx where a lead byte is expected leaves num at
-						// 1 and is rejected. Pure ASCII never enters here and passes.
-						bool flag3 = num != 1 && num <= 6;
-						if (!flag3)
+						// A byte of the form 10xxxxxx where a lead byte is expected leaves charByteCount
+						// at 1 and is rejected. Pure ASCII never enters here and passes.
+						if (!(charByteCount != 1 && charByteCount <= 6))
 						{
 							return false;
 						}
@@ -392,18 +364,16 @@ namespace CardPlatClient
 				}
 				else
 				{
-					bool flag4 = (b & 192) != 128;
-					if (flag4)
+					if ((b & 192) != 128)
 					{
 						return false;
 					}
-					num--;
+					charByteCount--;
 				}
 			}
 			// Input that ends partway through a multi-byte sequence throws instead of returning
 			// false, and the throw reaches GetType's caller.
-			bool flag5 = num > 1;
-			if (flag5)
+			if (charByteCount > 1)
 			{
 				throw new Exception("非预期的byte格式");
 			}
@@ -497,22 +467,20 @@ namespace CardPlatClient
 		{
 			try
 			{
-				string text = obj.ToString();
+				string phone = obj.ToString();
 				TaskLib taskLib = new TaskLib();
-				string s = "";
-				string phoneInfo = this.getPhoneInfo(taskLib, "phone/addNew", text, out s);
-				bool flag = !string.IsNullOrEmpty(s);
-				if (flag)
+				string info = "";
+				string phoneInfo = this.getPhoneInfo(taskLib, "phone/addNew", phone, out info);
+				if (!string.IsNullOrEmpty(info))
 				{
-					bool flag2 = this.itemList.ContainsKey(text);
-					if (flag2)
+					if (this.itemList.ContainsKey(phone))
 					{
-						this.phontLsv.UpdateListViewItem(6, s, this.itemList[text].LsvItem);
+						this.phontLsv.UpdateListViewItem(6, info, this.itemList[phone].LsvItem);
 					}
 				}
                 string script = "1.addNew";
                 ActionResult actionResult = taskLib.AddPhone(script, Cache.PassageWayId, this.areaCode, phoneInfo);
-                this.WriteLog("上传手机号成功:" + text + ",返回消息:" + actionResult.Message);
+                this.WriteLog("上传手机号成功:" + phone + ",返回消息:" + actionResult.Message);
 			}
 			catch (Exception)
 			{
@@ -524,26 +492,24 @@ namespace CardPlatClient
 		{
 			try
 			{
-				string[] array = obj as string[];
+				string[] phones = obj as string[];
 				TaskLib taskLib = new TaskLib();
 				StringBuilder stringBuilder = new StringBuilder();
-				int num = 0;
-				for (int i = 0; i < array.Length; i++)
+				int pendingCount = 0;
+				for (int i = 0; i < phones.Length; i++)
 				{
-					string empty = string.Empty;
+					string info = string.Empty;
 					// A failed lookup leaves the bare number, so the rest of the batch is still
 					// uploaded.
-					string phoneInfo = array[i];
+					string phoneInfo = phones[i];
 					try
 					{
-						phoneInfo = this.getPhoneInfo(taskLib, "phone/addNew", array[i], out empty);
-						bool flag = !string.IsNullOrEmpty(empty);
-						if (flag)
+						phoneInfo = this.getPhoneInfo(taskLib, "phone/addNew", phones[i], out info);
+						if (!string.IsNullOrEmpty(info))
 						{
-							bool flag2 = this.itemList.ContainsKey(array[i]);
-							if (flag2)
+							if (this.itemList.ContainsKey(phones[i]))
 							{
-								this.phontLsv.UpdateListViewItem(6, empty, this.itemList[array[i]].LsvItem);
+								this.phontLsv.UpdateListViewItem(6, info, this.itemList[phones[i]].LsvItem);
 							}
 						}
 					}
@@ -553,9 +519,8 @@ namespace CardPlatClient
 					// Numbers are joined with '-'. A request is sent every 200 numbers and once
 					// more at the last element; an empty array sends nothing.
 					stringBuilder.Append(phoneInfo + "-");
-					num++;
-					bool flag3 = i == array.Length - 1;
-					if (flag3)
+					pendingCount++;
+					if (i == phones.Length - 1)
 					{
                         string script = "1.addNew";
                         // Trim removes the trailing separator, and also any '-' at the ends of the
@@ -566,14 +531,13 @@ namespace CardPlatClient
 					}
 					else
 					{
-						bool flag4 = num % 200 == 0;
-						if (flag4)
+						if (pendingCount % 200 == 0)
 						{
                             string script = "1.addNew";
                             ActionResult actionResult = taskLib.AddPhone(script, Cache.PassageWayId, this.areaCode, stringBuilder.ToString().Trim('-'));
 							this.WriteLog("上传手机号成功:" + actionResult.Message);
 							stringBuilder.Remove(0, stringBuilder.Length);
-							num = 0;
+							pendingCount = 0;
 						}
 					}
 				}
@@ -591,35 +555,32 @@ namespace CardPlatClient
 				{
 					try
 					{
-						bool isStop = this.IsStop;
-						if (isStop)
+						if (this.IsStop)
 						{
 							break;
 						}
 						// This path uses the working directory, while sendSmsFileMethod writes
 						// under Application.StartupPath. They name the same file only when the two
 						// folders match.
-						string text = readLocalFile(Environment.CurrentDirectory + "\\etc/" + "s.con");
-						bool flag = string.IsNullOrEmpty(text);
-						if (flag)
+						string content = readLocalFile(Environment.CurrentDirectory + "\\etc/" + "s.con");
+						if (string.IsNullOrEmpty(content))
 						{
 							this.WriteLog("短信文件无短信。");
 						}
 						else
 						{
-							string[] array = text.Split(new string[]
+							string[] lines = content.Split(new string[]
 							{
 								"\r\n"
 							}, StringSplitOptions.RemoveEmptyEntries);
-							bool flag2 = array == null || array.Length == 0;
-							if (flag2)
+							if (lines == null || lines.Length == 0)
 							{
 								this.WriteLog("解析短信文件失败。");
 							}
 							else
 							{
-								this.WriteLog("正在解析短信,共解析到短信:" + array.Length + "条。");
-								for (int i = 0; i < array.Length; i++)
+								this.WriteLog("正在解析短信,共解析到短信:" + lines.Length + "条。");
+								for (int i = 0; i < lines.Length; i++)
 								{
 									try
 									{
@@ -627,34 +588,20 @@ namespace CardPlatClient
 										// so the two characters after the marker are skipped. A
 										// line without the marker makes the next Substring throw
 										// and is skipped.
-										string text2 = array[i].Substring(array[i].IndexOf("^S^") + 5);
-										string text3 = array[i].Substring(0, array[i].IndexOf("^S^"));
-										bool flag3 = !string.IsNullOrEmpty(text3) && !string.IsNullOrEmpty(text2);
-										if (flag3)
+										string smsContent = lines[i].Substring(lines[i].IndexOf("^S^") + 5);
+										string phoneAndSender = lines[i].Substring(0, lines[i].IndexOf("^S^"));
+										if (!string.IsNullOrEmpty(phoneAndSender) && !string.IsNullOrEmpty(smsContent))
 										{
-											string[] array2 = text3.Split(new char[]
-											{
-												','
-											});
+											string[] fields = phoneAndSender.Split(',');
 											// Only messages for numbers already listed are
 											// forwarded. The upload text is
 											// "field1||content||time||phone".
-											bool flag4 = array2.Length >= 2 && this.itemList.ContainsKey(array2[0]);
-											if (flag4)
+											if (fields.Length >= 2 && this.itemList.ContainsKey(fields[0]))
 											{
-												string item = string.Concat(new string[]
+												string item = fields[1] + "||" + smsContent + "||" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "||" + fields[0];
+												this.pool.AddTaskItem(this.upload_ApiRecMsg, new string[]
 												{
-													array2[1],
-													"||",
-													text2,
-													"||",
-													DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"),
-													"||",
-													array2[0]
-												});
-												this.pool.AddTaskItem(new WaitCallback(this.upload_ApiRecMsg), new string[]
-												{
-													array2[0],
+													fields[0],
 													item
 												});
 											}
@@ -689,17 +636,16 @@ namespace CardPlatClient
 		{
 			try
 			{
-				string[] array = (string[])obj;
+				string[] phoneAndItem = (string[])obj;
 				TaskLib taskLib = new TaskLib();
-				ActionResult actionResult = taskLib.UploadSmsContent(array[1]);
-				this.WriteLog("成功上传接收短信:" + array[1] + ",返回消息:" + actionResult.Message);
-				bool flag = this.itemList.ContainsKey(array[0]);
-				if (flag)
+				ActionResult actionResult = taskLib.UploadSmsContent(phoneAndItem[1]);
+				this.WriteLog("成功上传接收短信:" + phoneAndItem[1] + ",返回消息:" + actionResult.Message);
+				if (this.itemList.ContainsKey(phoneAndItem[0]))
 				{
-					lock (this.itemList[array[0]])
+					lock (this.itemList[phoneAndItem[0]])
 					{
-						this.itemList[array[0]].Num++;
-						this.phontLsv.UpdateListViewItem(3, this.itemList[array[0]].Num.ToString(), this.itemList[array[0]].LsvItem);
+						this.itemList[phoneAndItem[0]].Num++;
+						this.phontLsv.UpdateListViewItem(3, this.itemList[phoneAndItem[0]].Num.ToString(), this.itemList[phoneAndItem[0]].LsvItem);
 					}
 				}
 			}
@@ -717,88 +663,61 @@ namespace CardPlatClient
 				{
 					try
 					{
-						bool isStop = this.IsStop;
-						if (isStop)
+						if (this.IsStop)
 						{
 							break;
 						}
 						
 						ActionResult actionResult = taskLib.ScanTask(Cache.PassageWayId);
-						bool isOK = actionResult.IsOK;
-						if (isOK)
+						if (actionResult.IsOK)
 						{
-							List<SendTaskModel> list = (List<SendTaskModel>)actionResult.ExtraInfo;
-							bool flag = list == null || list.Count == 0;
-							if (flag)
+							List<SendTaskModel> tasks = (List<SendTaskModel>)actionResult.ExtraInfo;
+							if (tasks == null || tasks.Count == 0)
 							{
 								// continue still runs the finally block, so empty polls also wait
 								// Delay(1).
 								continue;
 							}
 							// Tasks already marked "成功" are never rewritten to the device file.
-							List<SendTaskModel> list2 = (from l in list
-							where !(l.ResultState == "成功")
-							select l).ToList<SendTaskModel>();
-							bool flag2 = list2 == null || list2.Count == 0;
-							if (flag2)
+							List<SendTaskModel> unsentTasks = tasks.Where(l => l.ResultState != "成功").ToList();
+							if (unsentTasks == null || unsentTasks.Count == 0)
 							{
 								continue;
 							}
 							StringBuilder stringBuilder = new StringBuilder();
-							int num = 0;
-							int i = 0;
-							while (i < list2.Count)
+							int count = 0;
+							for (int i = 0; i < unsentTasks.Count; i++)
 							{
 								// Only tasks with a ProjectType other than "0" and a SendPort are
 								// written, as "Id,Phone,SendPort|||SendContext" lines.
-								bool flag3 = list2[i].ProjectType != "0" && !string.IsNullOrEmpty(list2[i].SendPort);
-								if (flag3)
+								if (unsentTasks[i].ProjectType != "0" && !string.IsNullOrEmpty(unsentTasks[i].SendPort))
 								{
-									stringBuilder.Append(string.Concat(new string[]
-									{
-										list2[i].Id,
-										",",
-										list2[i].Phone,
-										",",
-										list2[i].SendPort,
-										"|||",
-										list2[i].SendContext,
-										"\r\n"
-									}));
-									num++;
+									stringBuilder.Append(unsentTasks[i].Id + "," + unsentTasks[i].Phone + "," + unsentTasks[i].SendPort + "|||" + unsentTasks[i].SendContext + "\r\n");
+									count++;
 								}
-								i++;
 							}
-							this.WriteLog("共有短信:" + num + "发送。");
+							this.WriteLog("共有短信:" + count + "发送。");
 							// Strips the final CRLF. '\n' goes first because it is the last
 							// character.
-							string text = stringBuilder.ToString().Trim(new char[]
-							{
-								'\n'
-							}).Trim(new char[]
-							{
-								'\r'
-							});
-							bool flag4 = string.IsNullOrEmpty(text);
-							if (flag4)
+							string content = stringBuilder.ToString().Trim('\n').Trim('\r');
+							if (string.IsNullOrEmpty(content))
 							{
 								continue;
 							}
-							this.writeLocalFile(Application.StartupPath + "\\etc/s.con", text);
+							this.writeLocalFile(Application.StartupPath + "\\etc/s.con", content);
 							this.WriteLog("发送短信到文件!");
 							this.Delay(1);
 							// Each written task is reported as sent once the file is written; no
 							// reply from the device is read here. The filter must match the one
 							// used when writing.
-							for (int j = 0; j < list2.Count; j++)
+							for (int j = 0; j < unsentTasks.Count; j++)
 							{
-								bool flag5 = list2[j].ProjectType != "0" && !string.IsNullOrEmpty(list2[j].SendPort);
-								if (flag5)
+								if (unsentTasks[j].ProjectType != "0" && !string.IsNullOrEmpty(unsentTasks[j].SendPort))
 								{
-									this.pool.AddTaskItem(new WaitCallback(this.upload_ApiSubmitSendState), new string[]
+									this.pool.AddTaskItem(this.upload_ApiSubmitSendState, new string[]
 									{
-										list2[j].Id,
-										list2[j].SendPort
+										unsentTasks[j].Id,
+										unsentTasks[j].SendPort
 									});
 								}
 							}
@@ -827,9 +746,9 @@ namespace CardPlatClient
 		{
 			try
 			{
-				string[] array = obj as string[];
+				string[] idAndPort = obj as string[];
 				TaskLib taskLib = new TaskLib();
-                taskLib.UpdateSendSmsState(array[0], array[1], "成功");                
+                taskLib.UpdateSendSmsState(idAndPort[0], idAndPort[1], "成功");                
 			}
 			catch
 			{
