@@ -293,7 +293,7 @@ namespace CardPlatClient
 			}
 		}
 
-		public static Encoding GetType(FileStream fs)
+		public static Encoding GetEncoding(FileStream fs)
 		{
 			Encoding result = Encoding.Default;
 			BinaryReader binaryReader = new BinaryReader(fs, Encoding.Default);
@@ -372,7 +372,7 @@ namespace CardPlatClient
 				}
 			}
 			// Input that ends partway through a multi-byte sequence throws instead of returning
-			// false, and the throw reaches GetType's caller.
+			// false, and the throw reaches GetEncoding's caller.
 			if (charByteCount > 1)
 			{
 				throw new Exception("非预期的byte格式");
@@ -421,10 +421,10 @@ namespace CardPlatClient
 				return "";
 			}
 			Encoding encoding;
-			// GetType closes the stream it reads, so the file is opened again for reading.
+			// GetEncoding closes the stream it reads, so the file is opened again for reading.
 			using (FileStream fileStream = new FileStream(filepath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
 			{
-				encoding = FrmMainNew.GetType(fileStream);
+				encoding = FrmMainNew.GetEncoding(fileStream);
 			}
 			using (FileStream fileStream = new FileStream(filepath, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite))
 			{

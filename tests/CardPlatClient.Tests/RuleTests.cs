@@ -114,10 +114,10 @@ public class DeviceFiles
     [Theory]
     [InlineData("utf-8")]
     [InlineData("utf-16BE")]
-    public void GetTypeFollowsTheByteOrderMark(string name)
+    public void GetEncodingFollowsTheByteOrderMark(string name)
     {
         string p = Write(name, true);
-        try { using (FileStream fs = File.OpenRead(p)) Assert.Same(Encoding.GetEncoding(name).CodePage == 65001 ? Encoding.UTF8 : Encoding.BigEndianUnicode, FrmMainNew.GetType(fs)); }
+        try { using (FileStream fs = File.OpenRead(p)) Assert.Same(Encoding.GetEncoding(name).CodePage == 65001 ? Encoding.UTF8 : Encoding.BigEndianUnicode, FrmMainNew.GetEncoding(fs)); }
         finally { File.Delete(p); }
     }
 
