@@ -68,8 +68,8 @@ namespace CardPlatClient
         /// </summary>
         public static List<T> Deserial<T>(string json)// 解析json成List
         {
-            JavaScriptSerializer desertCarInfoS = new JavaScriptSerializer();
-            List<T> items = desertCarInfoS.Deserialize<List<T>>(json);
+            JavaScriptSerializer jsonSerializer = new JavaScriptSerializer();
+            List<T> items = jsonSerializer.Deserialize<List<T>>(json);
             return items;
         }
         static JavaScriptSerializer serializer = new JavaScriptSerializer();

@@ -134,7 +134,7 @@ namespace CardPlatClient.Helper
                                     dockingType = @"独占";
                                 }
                                 //邀约卡的业务标识
-                                string ptojectSelectTionId = dic[j]["ProjectSelectTionId"] != null ? dic[j]["ProjectSelectTionId"].ToString() : "";
+                                string projectSelectTionId = dic[j]["ProjectSelectTionId"] != null ? dic[j]["ProjectSelectTionId"].ToString() : "";
                                 ExclusivityBusinessModel model = new ExclusivityBusinessModel
                                 {
                                     UserAccount = userAccount,
@@ -143,7 +143,7 @@ namespace CardPlatClient.Helper
                                     SendPrice = recPrice,
                                     PhoneCount = phoneCount,
                                     PhoneLogCount = phoneLogCount,
-                                    ProjectSelectTionId = ptojectSelectTionId
+                                    ProjectSelectTionId = projectSelectTionId
                                 };
                                 exclusivityModel.Add(model);
                             }

@@ -14,12 +14,12 @@ namespace CardPlatClient.Helper
         public ActionResult SearchItem(string keyword, string proType)
         {
             //准备操作
-            string kdpasda = Sign("command=" + "SearchItem" + "&account=" + Cache.User.Name + "&sign=" + Cache.User.Token + "&keyword=" + keyword);
+            string sSign = Sign("command=" + "SearchItem" + "&account=" + Cache.User.Name + "&sign=" + Cache.User.Token + "&keyword=" + keyword);
             // The appkey is signed over the raw keyword, while the URL carries the URL-encoded
             // keyword, so any change to either form alters what the signature covers.
             HttpItem item = new HttpItem()
             {
-                URL = Config.Host + "/Api/APIPhone/Action?command=" + "SearchItem" + "&account=" + Cache.User.Name + "&sign=" + Cache.User.Token + "&keyword=" + System.Web.HttpUtility.UrlEncode(keyword) + "&appkey=" + kdpasda,
+                URL = Config.Host + "/Api/APIPhone/Action?command=" + "SearchItem" + "&account=" + Cache.User.Name + "&sign=" + Cache.User.Token + "&keyword=" + System.Web.HttpUtility.UrlEncode(keyword) + "&appkey=" + sSign,
                 Method = MethodType.GET,
                 Timeout = 10000,
             };
@@ -119,10 +119,10 @@ namespace CardPlatClient.Helper
         public ActionResult GetItemCollect()
         {
             //准备操作
-            string kdpasda = Sign("command=" + "SearchItem" + "&account=" + Cache.User.Name + "&sign=" + Cache.User.Token);
+            string sSign = Sign("command=" + "SearchItem" + "&account=" + Cache.User.Name + "&sign=" + Cache.User.Token);
             HttpItem item = new HttpItem()
             {
-                URL = Config.Host + "/Api/APIPhone/Action?command=" + "GetItemCollect" + "&account=" + Cache.User.Name + "&sign=" + Cache.User.Token + "&appkey=" + kdpasda,
+                URL = Config.Host + "/Api/APIPhone/Action?command=" + "GetItemCollect" + "&account=" + Cache.User.Name + "&sign=" + Cache.User.Token + "&appkey=" + sSign,
                 Method = MethodType.GET,
                 Timeout = 10000,
             };
@@ -238,12 +238,12 @@ namespace CardPlatClient.Helper
         public ActionResult GetItemSendPort(string sid)
         {
             //准备操作
-            string kdpasda = Sign("command=" + "GetPayPort" + "&account=" + Cache.User.Name + "&sign=" + Cache.User.Token + "&sid=" + sid);
+            string sSign = Sign("command=" + "GetPayPort" + "&account=" + Cache.User.Name + "&sign=" + Cache.User.Token + "&sid=" + sid);
             // This lookup uses a shorter 3 second timeout per attempt, so three attempts fail in
             // about 9 seconds instead of 30.
             HttpItem item = new HttpItem()
             {
-                URL = Config.Host + "/Api/APIPhone/Action?command=" + "GetPayPort" + "&account=" + Cache.User.Name + "&sign=" + Cache.User.Token + "&sid=" + sid + "&appkey=" + kdpasda,
+                URL = Config.Host + "/Api/APIPhone/Action?command=" + "GetPayPort" + "&account=" + Cache.User.Name + "&sign=" + Cache.User.Token + "&sid=" + sid + "&appkey=" + sSign,
                 Method = MethodType.GET,
                 Timeout = 3000,
             };
@@ -304,10 +304,10 @@ namespace CardPlatClient.Helper
         public ActionResult GetPublicNews()
         {
             //准备操作
-            string kdpasda = Sign("command=" + "SearchItem" + "&account=" + Cache.User.Name + "&sign=" + Cache.User.Token);
+            string sSign = Sign("command=" + "SearchItem" + "&account=" + Cache.User.Name + "&sign=" + Cache.User.Token);
             HttpItem item = new HttpItem()
             {
-                URL = Config.Host + "/Api/APIPhone/Action?command=" + "QueryAnnouncement" + "&account=" + Cache.User.Name + "&sign=" + Cache.User.Token + "&appkey=" + kdpasda,
+                URL = Config.Host + "/Api/APIPhone/Action?command=" + "QueryAnnouncement" + "&account=" + Cache.User.Name + "&sign=" + Cache.User.Token + "&appkey=" + sSign,
                 Method = MethodType.GET,
                 Timeout = 3000,
             };
@@ -342,10 +342,10 @@ namespace CardPlatClient.Helper
         public ActionResult QueryMyExclusivity()
         {
             //准备操作
-            string kdpasda = Sign("command=" + "SearchItem" + "&account=" + Cache.User.Name + "&sign=" + Cache.User.Token);
+            string sSign = Sign("command=" + "SearchItem" + "&account=" + Cache.User.Name + "&sign=" + Cache.User.Token);
             HttpItem item = new HttpItem()
             {
-                URL = Config.Host + "/Api/APIPhone/Action?command=" + "QueryMyExclusivity" + "&account=" + Cache.User.Name + "&sign=" + Cache.User.Token + "&appkey=" + kdpasda,
+                URL = Config.Host + "/Api/APIPhone/Action?command=" + "QueryMyExclusivity" + "&account=" + Cache.User.Name + "&sign=" + Cache.User.Token + "&appkey=" + sSign,
                 Method = MethodType.GET,
                 Timeout = 10000,
             };

@@ -25,13 +25,12 @@ namespace CardPlatClient.Helper
             // attempts.
             httpitem.Timeout = 10000;
 
-            HttpItem item = httpitem;
 
             int errcount = 0;
         // errcount starts at 0 and allows two retries, so there are at most three requests in all
         // before the network error is returned.
         REPEAT:
-            HttpResult httpResult = httphelper.GetHtml(item);
+            HttpResult httpResult = httphelper.GetHtml(httpitem);
             if (httpResult.StatusCode != System.Net.HttpStatusCode.OK)
             {
                 if (errcount < 2)
@@ -143,11 +142,10 @@ namespace CardPlatClient.Helper
             httpitem.Method = MethodType.GET;
             httpitem.Timeout = 10000;
 
-            HttpItem item = httpitem;
 
             int errcount = 0;
         REPEAT:
-            HttpResult httpResult = httphelper.GetHtml(item);
+            HttpResult httpResult = httphelper.GetHtml(httpitem);
             if (httpResult.StatusCode != System.Net.HttpStatusCode.OK)
             {
                 if (errcount < 2)
@@ -222,11 +220,10 @@ namespace CardPlatClient.Helper
             httpitem.Method = MethodType.GET;
             httpitem.Timeout = 10000;
 
-            HttpItem item = httpitem;
 
             int errcount = 0;
         REPEAT:
-            HttpResult httpResult = httphelper.GetHtml(item);
+            HttpResult httpResult = httphelper.GetHtml(httpitem);
             if (httpResult.StatusCode != System.Net.HttpStatusCode.OK)
             {
                 if (errcount < 2)
@@ -304,11 +301,10 @@ namespace CardPlatClient.Helper
             httpitem.Method = MethodType.POST;
             httpitem.Timeout = 10000;
 
-            HttpItem item = httpitem;
 
             int errcount = 0;
         REPEAT:
-            HttpResult httpResult = httphelper.GetHtml(item);
+            HttpResult httpResult = httphelper.GetHtml(httpitem);
             if (httpResult.StatusCode != System.Net.HttpStatusCode.OK)
             {
                 if (errcount < 2)
@@ -348,11 +344,10 @@ namespace CardPlatClient.Helper
             httpitem.Method = MethodType.GET;
             httpitem.Timeout = 10000;
 
-            HttpItem item = httpitem;
 
             int errcount = 0;
         REPEAT:
-            HttpResult httpResult = httphelper.GetHtml(item);
+            HttpResult httpResult = httphelper.GetHtml(httpitem);
             if (httpResult.StatusCode != System.Net.HttpStatusCode.OK)
             {
                 if (errcount < 2)
@@ -396,10 +391,9 @@ namespace CardPlatClient.Helper
             httpitem.Method = MethodType.POST;
             httpitem.Timeout = 10000;
 
-            HttpItem item = httpitem;
             int errcount = 0;
         REPEAT:
-            HttpResult httpResult = httphelper.GetHtml(item);
+            HttpResult httpResult = httphelper.GetHtml(httpitem);
             if (httpResult.StatusCode != System.Net.HttpStatusCode.OK)
             {
                 if (errcount < 2)

@@ -52,8 +52,8 @@ namespace CardPlatClient.Helper
                             return new ActionResult(false, JsonHelper.GetJsonValue(html, "msg"));
 
 
-                        var _list_ = JsonHelper.GetJsonValue(html, "msg");
-                        List<Dictionary<string, object>> batchs = JsonHelper.DeserialOjectArray(_list_);
+                        var msg = JsonHelper.GetJsonValue(html, "msg");
+                        List<Dictionary<string, object>> batchs = JsonHelper.DeserialOjectArray(msg);
                         List<SendTaskModel> actionResults = new List<SendTaskModel>();
                         // A null or empty msg array still succeeds, with an empty task list.
                         if (batchs != null && batchs.Count != 0)
@@ -430,12 +430,12 @@ namespace CardPlatClient.Helper
                         if (status != "1")
                             return new ActionResult(false, "获取数据为空");
 
-                        var json_1 = JsonHelper.GetJsonValue(html, "msg");
+                        var msg = JsonHelper.GetJsonValue(html, "msg");
                         // size is read from inside msg, next to records, and is returned to the
                         // caller as a string.
-                        var size = JsonHelper.GetJsonValue(json_1, "size");
-                        var _list_ = JsonHelper.GetJsonValue(json_1, "records");
-                        List<Dictionary<string, object>> batchs = JsonHelper.DeserialOjectArray(_list_);
+                        var size = JsonHelper.GetJsonValue(msg, "size");
+                        var records = JsonHelper.GetJsonValue(msg, "records");
+                        List<Dictionary<string, object>> batchs = JsonHelper.DeserialOjectArray(records);
                         List<SmsRecordModel> record = new List<SmsRecordModel>();
                         // Every record must carry batch_id, phone, port_write_time and content. An
                         // exception while reading them fails the whole page.

@@ -39,11 +39,10 @@ namespace CardPlatClient.Helper
                 userModel.Balance = userinfo[1].Replace("{", "\"").Split(':')[1];
                 userModel.BusinessType = userinfo[2].Replace("\"BusinessType\":", "").Trim();
 
-                UserModel user = userModel;
 
-                user.Balance = string.Format("{0}", Double.Parse(user.Balance));
+                userModel.Balance = string.Format("{0}", Double.Parse(userModel.Balance));
 
-                Cache.User = user;
+                Cache.User = userModel;
                 return new ActionResult(true, Info.LoginSucceed);
             }
             catch (Exception ex)
