@@ -10,11 +10,11 @@ using CardPlatClient.Helper;
 using CardPlatClient.Model;
 using Xunit;
 
-/// <summary>One test per job of PROJECT.md, through the calls the forms make.</summary>
+/// <summary>One test per job of the program, through the calls the forms make.</summary>
 public class Jobs : Srv
 {
     [Fact]
-    public void J01_StartChecksForUpdateAndDownloadsIt()
+    public void StartChecksForUpdateAndDownloadsIt()
     {
         ActionResult r = T.GetAppUpdate();
         Assert.True(r.IsOK, r.Message);
@@ -32,7 +32,7 @@ public class Jobs : Srv
     }
 
     [Fact]
-    public void J02_RegisterThenLogin()
+    public void RegisterThenLogin()
     {
         List<ComboBoxItemModel> q = T.ReadSafeQuestionCollect();
         ActionResult r = T.Register("仓库", "新商户01", "pw&20+24=%", "12345", "a@b.cn", q[1].Value.ToString(), "答案 1", "王五", "acc@pay.cn");
@@ -45,7 +45,7 @@ public class Jobs : Srv
     }
 
     [Fact]
-    public void J05_ProjectSettings()
+    public void ProjectSettings()
     {
         ActionResult r = T.GetAllProjectList();
         Assert.True(r.IsOK, r.Message);
@@ -82,19 +82,19 @@ public class Jobs : Srv
     }
 
     [Fact]
-    public void J05_ConfirmSavesTheTickedProjectsAndClosesTheWindow()
+    public void ConfirmSavesTheTickedProjectsAndClosesTheWindow()
     {
         Assert.Equal("1001,1002,1003,2001,3001", Tick1003ThenPress("btnConfirm"));
     }
 
     [Fact]
-    public void J05_CancelClosesTheWindowAndSavesNothing()
+    public void CancelClosesTheWindowAndSavesNothing()
     {
         Assert.Equal("1001,1002,2001,3001", Tick1003ThenPress("btnCancel"));
     }
 
     [Fact]
-    public void J05_CheckedOnlyFilterKeepsTheSendPrice()
+    public void CheckedOnlyFilterKeepsTheSendPrice()
     {
         using (FrmCardItemSet f = new FrmCardItemSet())
         {
@@ -110,7 +110,7 @@ public class Jobs : Srv
     List<ExclusivityModel> Mine() { ActionResult r = T.QueryMyExclusivity(); Assert.True(r.IsOK, r.Message); return (List<ExclusivityModel>)r.ExtraInfo; }
 
     [Fact]
-    public void J06_MyDockings()
+    public void MyDockings()
     {
         ExclusivityModel seed = Mine().Single();
         Assert.Equal(new[] { "1001-0001", "微信注册", "1.20", "1.50", "1.00", "0" }, new[] { seed.DockingCode, seed.ItemName, seed.RecvPrice, seed.BusinessRecvPrice, seed.BusinessSendPrice, seed.PublicType });
@@ -139,7 +139,7 @@ public class Jobs : Srv
     }
 
     [Fact]
-    public void J07_DockingUsers()
+    public void DockingUsers()
     {
         ActionResult r = T.QueryExclusivityInviteCode("1001-0001");
         Assert.True(r.IsOK, r.Message);
@@ -159,7 +159,7 @@ public class Jobs : Srv
     }
 
     [Fact]
-    public void J08_Invitations()
+    public void Invitations()
     {
         Assert.True(T.CreateExclusivity("1003", "1.00", "0.50").IsOK);
         ActionResult inv = T.CreateInvitor("1003-0001", "test02", "1.10", "0.60");
@@ -175,7 +175,7 @@ public class Jobs : Srv
     }
 
     [Fact]
-    public void J09_Records()
+    public void Records()
     {
         ActionResult r = T.GetDetailRecord(2);
         Assert.True(r.IsOK, r.Message);
@@ -198,7 +198,7 @@ public class Jobs : Srv
     }
 
     [Fact]
-    public void J10_SecurityCentre()
+    public void SecurityCentre()
     {
         Assert.Equal(new[] { "1:您母亲的姓名是？", "2:您就读的小学名称是？", "3:您最喜欢的城市是？" }, T.ReadSafeQuestionCollect().Select(q => q.Value + ":" + q.Text));
 
@@ -218,7 +218,7 @@ public class Jobs : Srv
     }
 
     [Fact]
-    public void J11_SettingsSavedEncryptedAndLoaded()
+    public void SettingsSavedEncryptedAndLoaded()
     {
         string file = Path.Combine(Application.StartupPath, "sthjyh.ini");
         byte[] old = File.Exists(file) ? File.ReadAllBytes(file) : null;
@@ -241,7 +241,7 @@ public class Jobs : Srv
 public class WindowJobs : Win
 {
     [Fact]
-    public void J03_BalanceShownAndRefreshed()
+    public void BalanceShownAndRefreshed()
     {
         ToolStripStatusLabel bal = (ToolStripStatusLabel)Get(F, "tslBalance");
         Until(() => bal.Text == "余额：用户本期余额(元)：1000.5", "balance shown");
@@ -250,7 +250,7 @@ public class WindowJobs : Win
     }
 
     [Fact]
-    public void J12_CloseHidesToTray()
+    public void CloseHidesToTray()
     {
         F.Close();
         Application.DoEvents();
@@ -263,7 +263,7 @@ public class WindowJobs : Win
 public class Receiving : Device
 {
     [Fact]
-    public void J04_ReceiveAndSendThroughDeviceFiles()
+    public void ReceiveAndSendThroughDeviceFiles()
     {
         File.WriteAllText(PCon, "13912345678\n");
         string sent = "";
