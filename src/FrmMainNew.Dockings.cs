@@ -412,8 +412,8 @@ namespace CardPlatClient
             // The fourth argument is the part of the code before the first '-'. For example,
             // "AB12-0007" gives "AB12", and a code without '-' is passed whole. This method is
             // handed to FrmSafeAnswer as DelRunAction in btnDelDocking_Click.
-            ActionResult ActionResult = taskLib.DelExclusivity(dockingCode, safeQuestionId, safeAnswer, dockingCode.Split(new char[] { '-' })[0]);
-            return ActionResult;
+            ActionResult actionResult = taskLib.DelExclusivity(dockingCode, safeQuestionId, safeAnswer, dockingCode.Split(new char[] { '-' })[0]);
+            return actionResult;
         }
 
         //禁止/允许接入

@@ -96,7 +96,7 @@ namespace CardPlatClient.Helper
                         {
                             dOutputList.Add(new SmsItemModel() { ProId = ProId, ProName = ProName, RecvPrice = RecvPrice, SendPrice = SendPrice, ProType = ProType, IsChecked = !string.IsNullOrEmpty(isChecked) });
                         }
-                        else if (ProType == "1")
+                        else if (ProType == Business_Type.SENDSMS)
                         {
                             qOutputList.Add(new SmsItemModel() { ProId = ProId, ProName = ProName, RecvPrice = RecvPrice, SendPrice = SendPrice, ProType = ProType, IsChecked = !string.IsNullOrEmpty(isChecked) });
                         }
