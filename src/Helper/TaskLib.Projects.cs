@@ -25,7 +25,6 @@ namespace CardPlatClient.Helper
             // attempts.
             httpitem.Timeout = 10000;
 
-
             int errcount = 0;
         // errcount starts at 0 and allows two retries, so there are at most three requests in all
         // before the network error is returned.
@@ -142,7 +141,6 @@ namespace CardPlatClient.Helper
             httpitem.Method = MethodType.GET;
             httpitem.Timeout = 10000;
 
-
             int errcount = 0;
         REPEAT:
             HttpResult httpResult = httphelper.GetHtml(httpitem);
@@ -219,7 +217,6 @@ namespace CardPlatClient.Helper
             httpitem.URL = CardPlatClient.Data.Config.Host + "?m=GetProjectList&checked=1&token=" + CardPlatClient.Data.Cache.User.Name + "&token=" + CardPlatClient.Data.Cache.User.Token + "&sign=" + sSign;
             httpitem.Method = MethodType.GET;
             httpitem.Timeout = 10000;
-
 
             int errcount = 0;
         REPEAT:
@@ -301,7 +298,6 @@ namespace CardPlatClient.Helper
             httpitem.Method = MethodType.POST;
             httpitem.Timeout = 10000;
 
-
             int errcount = 0;
         REPEAT:
             HttpResult httpResult = httphelper.GetHtml(httpitem);
@@ -343,7 +339,6 @@ namespace CardPlatClient.Helper
             httpitem.URL = CardPlatClient.Data.Config.Host + "?m=QueryAutoCheckState&token=" + CardPlatClient.Data.Cache.User.Name + "&token=" + CardPlatClient.Data.Cache.User.Token + "&sign=" + sSign;
             httpitem.Method = MethodType.GET;
             httpitem.Timeout = 10000;
-
 
             int errcount = 0;
         REPEAT:

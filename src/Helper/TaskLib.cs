@@ -39,7 +39,6 @@ namespace CardPlatClient.Helper
                 userModel.Balance = userinfo[1].Replace("{", "\"").Split(':')[1];
                 userModel.BusinessType = userinfo[2].Replace("\"BusinessType\":", "").Trim();
 
-
                 userModel.Balance = string.Format("{0}", Double.Parse(userModel.Balance));
 
                 Cache.User = userModel;
